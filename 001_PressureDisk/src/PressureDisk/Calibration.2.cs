@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
-using ZenNet;
 using System.Diagnostics;
 
 namespace PressureDisk

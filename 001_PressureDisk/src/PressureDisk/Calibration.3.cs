@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
 
-using PressureDisk.TSR;
 
 namespace PressureDisk
 {
@@ -646,8 +645,6 @@ namespace PressureDisk
 
         #region Calibrazione Gruppo Pressione Carico
 
-        List<Double> TMS;
-        List<Double> HCS;
         private Boolean FillPressureGrid( UNI_EN_13060_10_2 D )
         {
             /* Salvataggio strips ai fini LOG */

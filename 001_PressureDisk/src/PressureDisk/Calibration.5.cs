@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Threading;
 using ZalnoTec;
-using ZalnoTec.Cloud;
 
 namespace PressureDisk
 {

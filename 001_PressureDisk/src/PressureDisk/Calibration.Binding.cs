@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Data;
 
 using System.Management;
-using Zen.Barcode;
 
 using ZalnoTec;
 

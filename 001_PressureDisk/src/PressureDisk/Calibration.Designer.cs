@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using FlexCel.Report;
 using ICSharpCode.SharpZipLib.Core;
 using MathNet.Numerics.LinearAlgebra.Double;
 using RalriLix;

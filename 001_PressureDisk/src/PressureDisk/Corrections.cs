@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using TalsaVio;
-using SelvaLin;
 
 namespace PressureDisk
 {

@@ -10,9 +10,7 @@ using PressureCalib.Process;
 using System.Runtime.Remoting;
 using TelnoNia;
 using USB_Barometer;
-using PressureCalib.certificate.PressureDisk;
 using ZalnoTec;
-using PressureCalib.certificate;
 
 namespace PressureDisk
 {

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using PressureDisk;
-using PressureDisk.Localization;
 using System.Windows.Forms.DataVisualization.Charting;
-using CYNENIAUnitConversions;
-using Multilang;
-using FolderSelect;
 
 namespace PressureDiskMissionControl
 {

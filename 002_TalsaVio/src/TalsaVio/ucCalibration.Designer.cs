@@ -1,5 +1,7 @@
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     partial class ucCalibration
     {
         /// <summary> 
@@ -56,7 +58,7 @@ namespace TalsaVio
             this.tsmiOperatorSave = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiOperatorLoad = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiOperatorClear = new System.Windows.Forms.ToolStripMenuItem();
-            this.ucLinearization1 = new TalsaVio.ucLinearization();
+            this.ucLinearization1 = new global::TalsaVio.ucLinearization();
             this.ucCYNENIAOperator1 = new RalriLix.ucRalriLixOperator();
             this.ucCYNENIAInstrument1 = new RalriLix.ucRalriLixInstrument();
             this.ucCYNENIAReference1 = new RalriLix.ucRalriLixReference();

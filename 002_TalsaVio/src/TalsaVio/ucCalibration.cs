@@ -5,6 +5,8 @@ using System.IO;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     public partial class ucCalibration : UserControl
     {
         public ucCalibration()

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
 	/// <summary> 
 	/// UserControl to handle the Linearization object
 	/// </summary>
@@ -430,7 +432,7 @@ namespace TalsaVio
 		/// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TalsaVio.ucLinearization));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::TalsaVio.ucLinearization));
             this.lvPoints = new System.Windows.Forms.ListView();
             this.chPointsIndex = new System.Windows.Forms.ColumnHeader();
             this.chPointsWhen = new System.Windows.Forms.ColumnHeader();

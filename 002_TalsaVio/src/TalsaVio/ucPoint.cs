@@ -7,6 +7,8 @@ using System.Windows.Forms;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     /// <summary>
     /// Editor for a single calibration point. It shows value and reference in the unit's format and
     /// derives their difference as reference minus value.
@@ -141,7 +143,7 @@ namespace TalsaVio
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TalsaVio.ucPoint));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::TalsaVio.ucPoint));
             this.lUnit = new System.Windows.Forms.Label();
             this.lValue = new System.Windows.Forms.Label();
             this.tbValue = new System.Windows.Forms.TextBox();

@@ -3,6 +3,8 @@ using System.Windows.Forms;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     public partial class ucRange : UserControl
     {
         private Range range;

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     public partial class ucTalsaVio : UserControl
     {
         private string fileName;

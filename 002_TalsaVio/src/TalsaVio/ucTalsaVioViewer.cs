@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using static TalsaVio.Calibration;
 using static TalsaVio.ucTalsaVioViewer;
 
 namespace TalsaVio
 {
+    using static global::TalsaVio.TalsaVio;
+    using static global::TalsaVio.TalsaVio.Calibration;
     public partial class ucTalsaVioViewer : UserControl
     {
         private string fileName;
