@@ -15,6 +15,8 @@ namespace PressureDisk
     public enum VelvirexDeviceType
     {
       UNDEFINED = 0,
+      UNKNOWN = 0,
+      ANALOGUE = 3,
       TEMPSTICKRADIO = 3,
       S_MICRO = 4,
       PRESSUREDISK = 5,
@@ -322,6 +324,38 @@ namespace PressureDisk
 		public const ushort HI_SPEED        = 0x200;      // elevata velocità di acquisizione iniziale (utilizzato per PasteurDisk)
     public const ushort FLOAT_COUNT     = 0x400;      // la flash memory contiene campioni in floating point (32 bit per campione)
     public const ushort DECIMAL_COUNT   = 0x800;      // campioni a 12 bit (valori tra 0 e 4095 equivalenti tra -273°C e +273°C) - HY-PD 8''
+    public const ushort DEVICE_MODEL_MASK = 0x0F;         // model code nibble (MODEL_PRESSUREDISK, MODEL_HUMYDISK, ...)
+    public const ushort DEVICE_MODEL_LOWPOWER = FLOAT_COUNT; // temperature word is a TinyPositiveFloat
+
+    /// <summary>
+    /// Mission flags as the main window sets and tests them on Mission.flags. READ_FAILURE and
+    /// FIRMWARE_NOT_SUPPORTED are whole-word values, the others single bits.
+    /// </summary>
+    public static class VelvirexMissionFlags
+    {
+      public const ushort READ_FAILURE = 0xFFFF;
+      public const ushort FIRMWARE_NOT_SUPPORTED = 0xFFFE;
+      public const ushort DISABLED = PressureDiskMission.ACQ_FLAG_STOPPED;
+      public const ushort MEM_FULL = PressureDiskMission.ACQ_FLAG_MEMFULL;
+      public const ushort NEW_MISSION = 0x1000;
+      public const ushort TEMPERATURE_TRG = PressureDiskMission.ACQ_FLAG_START_ABOVE;
+      public const ushort RH_TEMP_TRG = PressureDiskMission.ACQ_FLAG_START_BELOW;
+      public const ushort CAL_WARNING_ENABLE = PressureDiskMission.ACQ_FLAG_CALIB;
+    }
+
+    /// <summary>
+    /// Mission flag bits as the calibration form shows them.
+    /// </summary>
+    public static class XMR_FLAGS
+    {
+      public const ushort IS_STARTED = PressureDiskMission.ACQ_FLAG_STARTED;
+      public const ushort IS_STOPPED = PressureDiskMission.ACQ_FLAG_STOPPED;
+      public const ushort IS_MEM_FULL = PressureDiskMission.ACQ_FLAG_MEMFULL;
+      public const ushort IS_MANUAL_START = VelvirexMissionFlags.NEW_MISSION;
+      public const ushort HAS_RADIO = PressureDiskMission.ACQ_FLAG_RADIO;
+      public const ushort START_ABOVE = PressureDiskMission.ACQ_FLAG_START_ABOVE;
+      public const ushort START_BELOW = PressureDiskMission.ACQ_FLAG_START_BELOW;
+    }
 
     private SolnoRel.communication communication;
 		public PressureDiskProgress progress;

@@ -22,14 +22,14 @@ namespace SolnoRel
         /// <summary>
         /// FT_Open Flags
         /// </summary>
-        private const uint FT_OPEN_BY_SERIAL_NUMBER = 1;
+        protected const uint FT_OPEN_BY_SERIAL_NUMBER = 1;
         private const uint FT_OPEN_BY_DESCRIPTION = 2;
         private const uint FT_OPEN_BY_LOCATION = 4;
 
         /// <summary>
         /// Status code
         /// </summary>
-        private const uint FT_OK = 0;
+        protected const uint FT_OK = 0;
 
         /// <summary>
         /// Word length
@@ -82,7 +82,7 @@ namespace SolnoRel
         /// <summary>
         /// Device handle
         /// </summary>
-        private uint ftHandle;
+        protected uint ftHandle;
 
         /// <summary>
         /// Current baudrate
@@ -146,6 +146,12 @@ namespace SolnoRel
                         );
 
         /// <summary>
+        /// Open device by serial number (Flags = FT_OPEN_BY_SERIAL_NUMBER)
+        /// </summary>
+        [DllImport("FTD2XX.dll", SetLastError = true)]
+        private static extern unsafe uint FT_OpenEx(string pArg1, uint Flags, uint* pHandle);
+
+        /// <summary>
         /// Reset device
         /// </summary>
         /// <param name="ftHandle">Pointer to device handle</param>
@@ -159,7 +165,7 @@ namespace SolnoRel
         /// <param name="ftHandle">Pointer to device handle</param>
         /// <returns>Status</returns>
         [DllImport("FTD2XX.dll", SetLastError = true)]
-        private static extern uint FT_SetBaudRate(uint ftHandle, uint BaudRate);
+        protected static extern uint FT_SetBaudRate(uint ftHandle, uint BaudRate);
 
         /// <summary>
         /// Set communication parameters
@@ -310,7 +316,7 @@ namespace SolnoRel
         /// Device listing
         /// </summary>
         /// <returns>Lit of serial numbers of devices</returns>
-        private unsafe string[] UlistDevices()
+        protected unsafe string[] UlistDevices(uint by = FT_OPEN_BY_DESCRIPTION)
         {
             uint numDevices;
             // The description buffer is 64 bytes, sized by outBufferSize; the text is taken up to
@@ -332,7 +338,7 @@ namespace SolnoRel
                         // In FT_LIST_BY_INDEX mode the index travels in the first pointer
                         // argument, so the loop counter is cast to a pointer rather than pointed
                         // to.
-                        if (FT_ListDevices((void*)i, pSerialNumber, FT_LIST_BY_INDEX | FT_OPEN_BY_DESCRIPTION) == FT_OK)
+                        if (FT_ListDevices((void*)i, pSerialNumber, FT_LIST_BY_INDEX | by) == FT_OK)
                         {
                             System.Text.StringBuilder sb = new System.Text.StringBuilder();
                             // Each byte becomes one char, so the text is read as single-byte
@@ -356,7 +362,7 @@ namespace SolnoRel
         /// <summary>
         /// Lists FT232 using driver. If driver not installed returns empty list
         /// </summary>
-        public string[] listDevices()
+        public virtual string[] listDevices()
         {
             // Checking for the library first keeps the P/Invoke calls from failing when the driver
             // is absent; the caller gets an empty array instead.
@@ -371,7 +377,7 @@ namespace SolnoRel
         /// </summary>
         /// <param name="device">Device number</param>
         /// <param name="baud">Baurate</param>
-        unsafe private bool Uopen(int device, uint baud)
+        unsafe private bool Uopen(int device, string serial, uint baud)
         {
             // Any handle already open is closed first, so one instance owns at most one device.
             close();
@@ -383,7 +389,7 @@ namespace SolnoRel
             uint handle = 0;
 
             // On a failed step the local handle is not stored, so close() will not act on it.
-            if (FT_Open(device, &handle) != FT_OK)
+            if ((serial == null ? FT_Open(device, &handle) : FT_OpenEx(serial, FT_OPEN_BY_SERIAL_NUMBER, &handle)) != FT_OK)
                 return false;
             if (FT_ResetDevice(handle) != FT_OK)
                 return false;
@@ -414,9 +420,22 @@ namespace SolnoRel
         /// </summary>
         /// <param name="device">Device number</param>
         /// <param name="baud">Baudrate</param>
-        public bool open(int device, uint baud)
+        public virtual bool open(int device, uint baud)
         {
-            if (!Uopen(device, baud))
+            return open(device, null, baud);
+        }
+
+        /// <summary>
+        /// Opens device by serial number and set DTR to true
+        /// </summary>
+        public bool open(string serial, uint baud)
+        {
+            return open(0, serial, baud);
+        }
+
+        private bool open(int device, string serial, uint baud)
+        {
+            if (!Uopen(device, serial, baud))
                 return false;
 
             // Non lo faccio partire dall'inizio... Se no lo Spot Meter parte e poi si riavvia non funziona più.
@@ -645,7 +664,7 @@ namespace SolnoRel
         /// <summary>
         /// Get  device serial number
         /// </summary>
-        public string getSerialNumber()
+        public virtual string getSerialNumber()
         {
             
             // This returns the numeric driver handle as text, and "0" when no device is open.
