@@ -1193,8 +1193,8 @@ namespace PressureDisk
 
                     // Pirani models hide the temperature field unless the raf.raf file was present
                     // at load.
-                    lTValue.Visible = ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != (uint)PressureDiskDevice.VelvirexDeviceType.PIRANI || raf);
-                    lTUnit.Visible = ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != (uint)PressureDiskDevice.VelvirexDeviceType.PIRANI || raf);
+                    lTValue.Visible = ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != PressureDiskDevice.MODEL_PIRANI || raf);
+                    lTUnit.Visible = ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != PressureDiskDevice.MODEL_PIRANI || raf);
 
                     pMain.Visible = true;
                     pMission.Visible = true;
@@ -1574,7 +1574,7 @@ namespace PressureDisk
 
         private void tsbStart_Click(object sender, EventArgs e)
         {
-            Start f = new Start(Properties.Settings.Default.LastRate, gbDiagnostics.Visible, PDD.Mission.can_stop, PDD.Mission.can_trigger && ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != (uint)PressureDiskDevice.VelvirexDeviceType.PIRANI), PDD.Mission.can_start_manually);
+            Start f = new Start(Properties.Settings.Default.LastRate, gbDiagnostics.Visible, PDD.Mission.can_stop, PDD.Mission.can_trigger && ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) != PressureDiskDevice.MODEL_PIRANI), PDD.Mission.can_start_manually);
             f.Location = pMission.PointToScreen(new Point(1,1));
             if (f.ShowDialog() != DialogResult.OK) return;
             if (f.Period != Properties.Settings.Default.LastRate)
@@ -1688,7 +1688,7 @@ namespace PressureDisk
                     if (f.ShowDialog() != DialogResult.OK) return;
                     PDD.Mission.epoch = f.Starting;
                     PDD.Mission.period = f.Period;
-                    PDD.totalAcq = PDD.flashSize;
+                    PDD.totalAcq = PDD.flashSize / 4;
                 }
                 PDD.StartDownload();
                 Status = STATUS.DOWNLOADING;

@@ -1506,12 +1506,13 @@ namespace PressureDisk
       try
       {
         communication.exchangePacket(SENT, RECV, 1000);
+        return RECV.flags;
       }
       catch (Exception)
       {
       }
-      // Communication errors are ignored. The flags then come from the unfilled reply packet.
-      return RECV.flags;
+      // Communication errors and short replies are ignored and reported as a read failure.
+      return VelvirexMissionFlags.READ_FAILURE;
     }
 
     public PressureDiskMission getHumidiskMission()
@@ -1546,14 +1547,14 @@ namespace PressureDisk
       Mission.checkTrigger = 0;
       Mission.checkPeriod = 60;
 
-      if (RECV.size > 22)
+      if (RECV.size > 26)
       {
         Mission.averages = RECV.averages;
         // The RHTemp packet has no second averaging field, so both use the same value.
         Mission.averages2 = Mission.averages;
       }
 
-      if (RECV.size > 26)
+      if (RECV.size > 22)
         Mission.can_stop = true;
       // stop is copied whatever the size. can_stop tells callers whether the value is meaningful.
       Mission.stop = RECV.stop;
@@ -2185,7 +2186,7 @@ namespace PressureDisk
       try
       {
         // The fast path needs both the HI_SPEED model bit and an RS232HD reader port. Anything
-        // thrown is swallowed here, so failure shows only through DownloadStatus and FLASH.
+        // thrown ends the download as DNL_ERROR.
         if ((model & HI_SPEED) > 0 && communication.getReaderPort() is SolnoRel.deviceRS232HD)
           fastDownload();
         else
@@ -2193,6 +2194,7 @@ namespace PressureDisk
       }
       catch (Exception)
       {
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_ERROR;
       }
     }
 
@@ -2206,7 +2208,8 @@ namespace PressureDisk
     {
       if (progress != null)
         progress.showProgressStop();
-      pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
+      if (pDownloadStatus == DOWNLOAD_STATUS.DNL_RUNNING)
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
     }
 
     /// <summary>
@@ -2547,9 +2550,8 @@ namespace PressureDisk
       try
       {
         Byte[] tmp;
-        // The file name is serial-missionEpoch.DAT. The hour uses a 12-hour format, so runs
-        // started 12 hours apart on the same day get the same name.
-        string fn = dir + Path.DirectorySeparatorChar + serial.ToString() + "-" + Mission.epoch.ToString("yyyyMMddhhmmss") + ".DAT";
+        // The file name is serial-missionEpoch.DAT, with a 24-hour clock.
+        string fn = dir + Path.DirectorySeparatorChar + serial.ToString() + "-" + Mission.epoch.ToString("yyyyMMddHHmmss") + ".DAT";
         System.IO.Stream S = System.IO.File.OpenWrite(fn);
 
         tmp = BitConverter.GetBytes(model);

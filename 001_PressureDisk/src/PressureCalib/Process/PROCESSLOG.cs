@@ -59,7 +59,7 @@ namespace PressureCalib.Process
             try {
                 // The file name carries the time down to the second. StreamWriter overwrites a
                 // file that already has that name.
-                string Filename = Folder + Path.DirectorySeparatorChar + "Process_" + DateTime.Now.ToString("yyyyMMddhhmmss") + ".xml";
+                string Filename = Folder + Path.DirectorySeparatorChar + "Process_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xml";
                 using (TextWriter textWriter = new StreamWriter(Filename)) {
                     var serializer = new XmlSerializer(typeof(PROCESSLOG));
                     serializer.Serialize(textWriter, this);

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace PressureDisk
+{
+    /// <summary>
+    /// The main window's toolbar.
+    /// </summary>
+    public class MyToolStrip : ToolStrip
+    {
+    }
+}
