@@ -875,9 +875,10 @@ namespace PressureDisk
             chart1.SuppressExceptions = true;
             chart1.Series["Series1"] = mission.chart1.Series[0];
             chart1.Series["Series2"] = mission.chart1.Series[1];
-            // Series3 is taken from the mission chart only when flag bit 0x40 is set in the
-            // mission flags.
-            if ((PDD.Mission.flags & 0x40) != 0) chart1.Series["Series3"] = mission.chart1.Series[2];
+            // Series3 is taken from the mission chart only when Mission.Set kept it (Pirani with
+            // flag bit 0x40); otherwise the empty designer series is dropped, as Mission.Set does.
+            if (PDD.isPirani && (PDD.Mission.flags & 0x40) != 0) chart1.Series["Series3"] = mission.chart1.Series[2];
+            else chart1.Series.Remove(chart1.Series["Series3"]);
 
             // Statistics and the strip list need more than two points. Otherwise both stay null,
             // and bOk skips collecting strips.
@@ -1348,10 +1349,9 @@ namespace PressureDisk
                     {
                         for (int i = 0; i < lbPressures.Items.Count - 1; i++)
                         {
-                            // The stride uses the temperature count, not the pressure count, so
-                            // this layout only matches consecutive pressure strips when both lists
-                            // have the same number of items.
-                            int xx = i + lbTemperatures.Items.Count * j;
+                            // Strips come in groups of one per pressure setpoint, so the j-th
+                            // temperature group starts at strip pressureCount * j.
+                            int xx = i + lbPressures.Items.Count * j;
                             // The bound is Count - 1 because each step also reads the next strip
                             // (xx + 1) to form a difference.
                             if (xx < chart1.ChartAreas[0].AxisX.StripLines.Count - 1)
@@ -1447,7 +1447,7 @@ namespace PressureDisk
             sfd.AddExtension = true;
             sfd.CheckPathExists = true;
             sfd.DefaultExt = "XLS";
-            sfd.FileName = PDD.serial.ToString() + "-" + PDD.Mission.epoch.ToString("yyyyMMddhhmmss") + ".XLS";
+            sfd.FileName = PDD.serial.ToString() + "-" + PDD.Mission.epoch.ToString("yyyyMMddHHmmss") + ".XLS";
             sfd.Filter = "EXCEL FILE *.XLS|*.XLS";
             sfd.FilterIndex = 1;
             sfd.OverwritePrompt = true;

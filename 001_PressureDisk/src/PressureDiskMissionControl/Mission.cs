@@ -38,9 +38,7 @@ namespace PressureDiskMissionControl
                 sfd.AddExtension = true;
                 sfd.CheckPathExists = true;
                 sfd.DefaultExt = "XLS";
-                // The "hh" pattern is a 12-hour clock, so morning and afternoon missions at the
-                // same clock time give the same default name.
-                sfd.FileName = PDD.serial.ToString() + "-" + PDD.Mission.epoch.ToString("yyyyMMddhhmmss") + ".XLS";
+                sfd.FileName = PDD.serial.ToString() + "-" + PDD.Mission.epoch.ToString("yyyyMMddHHmmss") + ".XLS";
                 sfd.Filter = "EXCEL FILE *.XLS|*.XLS";
                 sfd.FilterIndex = 1;
                 sfd.InitialDirectory = PressureDisk.Properties.Settings.Default.LastExportPath;

@@ -218,7 +218,7 @@ namespace ZalnoTec
                     if (!Double.TryParse(m1[3], System.Globalization.NumberStyles.Any, nfi, out celsius))
                         return false;
 
-                    when = new DateTime(yy, mm, dd, hh, min, ss);
+                    when = new DateTime(yy < 100 ? 2000 + yy : yy, mm, dd, hh, min, ss);
                 }
                 catch (Exception)
                 {

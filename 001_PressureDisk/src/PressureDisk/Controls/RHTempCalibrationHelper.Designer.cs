@@ -28,7 +28,7 @@ namespace PressureDisk.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.ucRHTempCalibration1 = new PressureDisk.Controls.ucRHTempCalibration();
+            this.ucRHTempCalibration1 = new global::PressureDisk.Controls.ucRHTempCalibration();
             this.SuspendLayout();
             // 
             // ucRHTempCalibration1
