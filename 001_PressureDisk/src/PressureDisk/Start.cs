@@ -236,7 +236,6 @@ namespace PressureDisk
             // 
             resources.ApplyResources(this.bOk, "bOk");
             this.bOk.BackColor = System.Drawing.Color.Transparent;
-            this.bOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bOk.FlatAppearance.BorderColor = System.Drawing.SystemColors.Control;
             this.bOk.FlatAppearance.BorderSize = 0;
             this.bOk.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
