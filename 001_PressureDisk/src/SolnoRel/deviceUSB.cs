@@ -273,13 +273,13 @@ namespace SolnoRel
         /// <summary>
         /// Read library
         /// </summary>
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32")]
         private static extern IntPtr LoadLibrary(string dllToLoad);
 
         /// <summary>
         /// Delete library
         /// </summary>
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32")]
         private static extern bool FreeLibrary(IntPtr hModule);
 
         /// <summary>
