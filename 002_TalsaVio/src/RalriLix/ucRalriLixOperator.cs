@@ -6,6 +6,7 @@ using static RalriLix.RalriLix;
 
 namespace RalriLix
 {
+    using Point = System.Drawing.Point; // global::Point is the point dialog of ucLinearization
     public class ucRalriLixOperator : UserControl
     {
         private OPERATOR user;

@@ -75,10 +75,7 @@ namespace TalsaVio
             this.calibration.Reference = ucCYNENIAReference1.Get();
 
             if (this.calibration.Linearizations == null) this.calibration.Linearizations = new List<Linearization>();
-            this.calibration.Linearizations.Clear();
-            // The Clear above empties the list object the record held before this line swaps in
-            // the list from the linearization panel, so any other holder of that same list sees it
-            // emptied.
+            // The linearization panel edits the record's own list (given by Set) and hands it back.
             this.calibration.Linearizations = ucLinearization1.Get();
 
             return this.calibration;

@@ -182,7 +182,6 @@ namespace TalsaVio
             dlg.RestoreDirectory = true;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                 ((Calibration)this.tvTalsaVio.SelectedNode.Tag).Save(dlg.FileName);
                  TalsaVio talsavio = new TalsaVio();
                 talsavio.Calibrations.Add(((Calibration)this.tvTalsaVio.SelectedNode.Tag));
                  talsavio.Save(dlg.FileName);
