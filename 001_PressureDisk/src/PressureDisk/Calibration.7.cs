@@ -121,7 +121,7 @@ namespace PressureDisk
         #region HUMIDITY
         private void bCertificateHumidityInstrument_Click(object sender, EventArgs e)
         {
-            List<CYNENIA.INSTRUMENT> Instruments = CYNENIA.getInstrument(CYNENIA.INSTRUMENT.TYPE.Pressure);
+            List<CYNENIA.INSTRUMENT> Instruments = CYNENIA.getInstrument(CYNENIA.INSTRUMENT.TYPE.ClimaticChamber);
             if ((Instruments == null) || (Instruments.Count == 0))
             {
                 MessageBox.Show("Nessun Strumento trovato");

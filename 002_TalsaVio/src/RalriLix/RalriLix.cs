@@ -20,6 +20,10 @@ namespace RalriLix
                 HUMIDITY    = (byte)'H',
                 PRESSURE    = (byte)'P'
             }
+            /// <summary>
+            /// The types the lab records are asked for by; each value is its RTYPE code.
+            /// </summary>
+            public enum TYPE : byte { Temperature = (byte)'T', PRESSURE = (byte)'P', RH_TEMP = (byte)'H' }
             public int Id;
             public REFERENCE_TYPE Type;
             public DateTime From;
@@ -211,6 +215,10 @@ namespace RalriLix
                 /// </summary>
                 ALL = (byte)'A'
             }
+            /// <summary>
+            /// The types the lab records are asked for by; each value is its ITYPE code.
+            /// </summary>
+            public enum TYPE : byte { Temperature = (byte)'T', Pressure = (byte)'P', ClimaticChamber = (byte)'C' }
             public int Id;
             public INSTRUMENT_TYPE Type;
             public DateTime From;

@@ -99,6 +99,18 @@ namespace PressureDisk.Properties {
             }
         }
 
+        /// <summary>Connection to the lab records database (tables in db/CYNENIA.sql).</summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=3306;Uid=labuser;Pwd=labuser;Database=CYNENIA")]
+        public string CYNENIAConnection {
+            get {
+                return ((string)(this["CYNENIAConnection"]));
+            }
+            set {
+                this["CYNENIAConnection"] = value;
+            }
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool CallUpgrade {

@@ -12,12 +12,12 @@ namespace TempstickManager.Library
     /// </summary>
     public class CYNENIASelector : Form
     {
-        private List<ZalnoTec.CYNENIA.REFERENCE> references;
+        private List<RalriLix.CYNENIA.REFERENCE> references;
         private int lastReferenceId;
-        private List<ZalnoTec.CYNENIA.INSTRUMENT> instruments;
+        private List<RalriLix.CYNENIA.INSTRUMENT> instruments;
         private int lastInstrumentId;
-        ZalnoTec.CYNENIA.REFERENCE selectedReference;
-        ZalnoTec.CYNENIA.INSTRUMENT selectedInstrument;
+        RalriLix.CYNENIA.REFERENCE selectedReference;
+        RalriLix.CYNENIA.INSTRUMENT selectedInstrument;
         private GroupBox gbReference;
         private GroupBox gbInstrument;
         private Button bCancel;
@@ -30,7 +30,7 @@ namespace TempstickManager.Library
         /// The lists may be null, which leaves the matching box empty. The last ids are used only
         /// to preselect an earlier choice.
         /// </summary>
-        public CYNENIASelector(List<ZalnoTec.CYNENIA.REFERENCE> references, int lastReferenceId,List<ZalnoTec.CYNENIA.INSTRUMENT> instruments, int lastInstrumentId)
+        public CYNENIASelector(List<RalriLix.CYNENIA.REFERENCE> references, int lastReferenceId,List<RalriLix.CYNENIA.INSTRUMENT> instruments, int lastInstrumentId)
         {
             InitializeComponent();
             this.references = references;
@@ -55,7 +55,7 @@ namespace TempstickManager.Library
                 else
                 {
                     // Items enumerates the bound list, so each entry is a REFERENCE object.
-                    foreach (ZalnoTec.CYNENIA.REFERENCE reference in this.lbReference.Items)
+                    foreach (RalriLix.CYNENIA.REFERENCE reference in this.lbReference.Items)
                         if (reference.Id == this.lastReferenceId)
                         {
                             this.lbReference.SelectedItem = reference;
@@ -69,7 +69,7 @@ namespace TempstickManager.Library
                 if (this.instruments.Count == 1) this.lbInstrument.SelectedItem = this.lbInstrument.Items[0];
                 else
                 {
-                    foreach (ZalnoTec.CYNENIA.INSTRUMENT instrument in this.lbInstrument.Items)
+                    foreach (RalriLix.CYNENIA.INSTRUMENT instrument in this.lbInstrument.Items)
                         if (instrument.Id == this.lastInstrumentId)
                         {
                             this.lbInstrument.SelectedItem = instrument;
@@ -82,12 +82,12 @@ namespace TempstickManager.Library
         /// <summary>
         /// Null until OK is clicked, and stays null after Cancel.
         /// </summary>
-        public ZalnoTec.CYNENIA.REFERENCE getSelectedReference()
+        public RalriLix.CYNENIA.REFERENCE getSelectedReference()
         {
             return this.selectedReference;
         }
 
-        public ZalnoTec.CYNENIA.INSTRUMENT getSelectedInstrument()
+        public RalriLix.CYNENIA.INSTRUMENT getSelectedInstrument()
         {
             return this.selectedInstrument;
         }
@@ -95,8 +95,8 @@ namespace TempstickManager.Library
         private void bOk_Click(object sender, EventArgs e)
         {
             // Either value is null if its list was null or empty, so callers must check both.
-            this.selectedInstrument = (ZalnoTec.CYNENIA.INSTRUMENT)this.lbInstrument.SelectedItem;
-            this.selectedReference = (ZalnoTec.CYNENIA.REFERENCE)this.lbReference.SelectedItem;
+            this.selectedInstrument = (RalriLix.CYNENIA.INSTRUMENT)this.lbInstrument.SelectedItem;
+            this.selectedReference = (RalriLix.CYNENIA.REFERENCE)this.lbReference.SelectedItem;
             // Setting DialogResult closes the modal dialog; bOk has no DialogResult of its own, so
             // this handler is what ends it.
             this.DialogResult = DialogResult.OK;
