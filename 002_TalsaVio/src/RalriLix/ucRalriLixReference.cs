@@ -6,6 +6,7 @@ using static RalriLix.RalriLix;
 
 namespace RalriLix
 {
+    using Point = System.Drawing.Point; // global::Point is the point dialog of ucLinearization
     /// <summary>
     /// Shows one reference record, on the pattern of ucRalriLixInstrument; the picture is the
     /// record's own image (RIMAGE).
