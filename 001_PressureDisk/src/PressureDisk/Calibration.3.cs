@@ -961,11 +961,10 @@ namespace PressureDisk
 
         private void dgvPressureVsTemperature_CellFormatting( object sender, DataGridViewCellFormattingEventArgs e )
         {
-            if( e.RowIndex < 0 && e.ColumnIndex < 0 )
+            if( e.RowIndex < 0 || e.ColumnIndex < 0 )
                 return;
 
-            // Cells outside the cellColor bounds fall back to white. A negative index on only one
-            // axis still indexes the array.
+            // Cells outside the cellColor bounds fall back to white.
             if( e.RowIndex < cellColor.Length && e.ColumnIndex < cellColor[ 0 ].Length )
             {
                 e.CellStyle.BackColor = cellColor[ e.RowIndex ][ e.ColumnIndex ];

@@ -205,15 +205,15 @@ namespace PressureDisk
                 // temperature in Kelvin, row 2 is the count, and row 3 is the index of the
                 // first-level group.
                 sample = new double[4, ProcessLog.data.Length * ProcessLog.data[0].Length];
-                B = ProcessLog.data.Length; A = ProcessLog.data[0].Length;
+                A = ProcessLog.data.Length; B = ProcessLog.data[0].Length;
                 for (int i = 0; i < ProcessLog.data.Length; i++)
                 {
                     for (int j = 0; j < ProcessLog.data[i].Length; j++)
                     {
-                        sample[0, i * ProcessLog.data.Length + j] = ProcessLog.data[i][j][1].whatAverage;
-                        sample[1, i * ProcessLog.data.Length + j] = TMS[i * ProcessLog.data.Length + j] + 273.15;
-                        sample[2, i * ProcessLog.data.Length + j] = HCS[i * ProcessLog.data.Length + j];
-                        sample[3, i * ProcessLog.data.Length + j] = i;
+                        sample[0, i * B + j] = ProcessLog.data[i][j][1].whatAverage;
+                        sample[1, i * B + j] = TMS[i * B + j] + 273.15;
+                        sample[2, i * B + j] = HCS[i * B + j];
+                        sample[3, i * B + j] = i;
                     }
                 }
 
@@ -423,22 +423,22 @@ namespace PressureDisk
                 // with uncentred counts.
                 FixCoefficients(cf[0], cf[1], cf[2], -tMean);
                 report.Append("\nFinal result: ");
-            }
 
-            // The final error is the largest gap between reference pressure and fitted pressure
-            // over the whole grid, with temperatures in Kelvin.
-            maxError = 0;
-            for (int i = 0; i < A; i++)
-            {
-                for (int j = 0; j < B; j++)
+                // The final error is the largest gap between reference pressure and fitted pressure
+                // over the whole grid, with temperatures in Kelvin.
+                maxError = 0;
+                for (int i = 0; i < A; i++)
                 {
-                    double E = sample[0, j + 1];
-                    double R = calculatePressure(cf, sample[i + 1, 0], sample[i + 1, j + 1]);
-                    double ee = Math.Abs(E - R);
-                    if (ee > maxError) maxError = ee;
+                    for (int j = 0; j < B; j++)
+                    {
+                        double E = sample[0, j + 1];
+                        double R = calculatePressure(cf, sample[i + 1, 0], sample[i + 1, j + 1]);
+                        double ee = Math.Abs(E - R);
+                        if (ee > maxError) maxError = ee;
+                    }
                 }
+                report.Append(maxError); report.Append("\n\n\n");
             }
-            report.Append(maxError); report.Append("\n\n\n");
 
             // Any coefficient not produced by the fit is shown as 0.
             if (cf.Length > 0)

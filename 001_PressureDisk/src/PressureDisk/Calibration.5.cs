@@ -522,6 +522,7 @@ namespace PressureDisk
                 PDC.TemperaturePoints.Add(new PressureDiskCertificate.TemperaturePoint(dtpT9.Value, tr, cc));
                 NumOfValues++;
             }
+            if (PDD == null) return;
             // Measured is read before the fit below runs, and Calibrated is read after it. Keep
             // the two loops in this order.
             for (int i = 0; i < PDC.TemperaturePoints.Count; i++)
@@ -534,7 +535,6 @@ namespace PressureDisk
             // selects the RTD fit.
             if (sender == bCCalibrate)
             {
-                if (PDD == null) return;
                 if (PDD.serial / 1000000000 == 3) PDCalibrateQRTD(AdcWord, TempRef); else PDCalibrateQNTC(AdcWord, TempRef);
             }
             else
@@ -669,7 +669,7 @@ namespace PressureDisk
         /// Looks for the most recent LibreOffice or, failing that,
         /// OpenOffice.org installation in the program files directory.
         /// </summary>
-        /// <returns>the soffice.exe path, or an empty string if none is found</returns>
+        /// <returns>the soffice path, or an empty string if none is found on Windows</returns>
         private static string GetSofficePath()
         {
             string programPath = "";
@@ -680,6 +680,10 @@ namespace PressureDisk
                 programPath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
             else
                 programPath = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFilesX86);
+            // Off Windows there is no program files folder: LibreOffice's own program, else
+            // soffice from the PATH.
+            if (!Directory.Exists(programPath))
+                return File.Exists("/usr/lib/libreoffice/program/soffice") ? "/usr/lib/libreoffice/program/soffice" : "soffice";
             string[] dirs = Directory.GetDirectories(programPath, "LibreOffice*");
             string path = "";
             // The directory with the greatest name by string comparison is chosen. An empty path

@@ -406,7 +406,7 @@ namespace PressureDisk
 
             // The output name is the ten-digit serial, a dash, the calibration date and time as
             // digits, and ".CAL.ods". Calibrating the same device again produces a distinct file.
-            string ODSGeneratedFileName = Path.Combine(SaveFolder,PDC.SerialNumber.ToString("0000000000") + "-" + PDC.CalibrationDate.ToString("yyyyMMddhhmmss") + ".CAL.ods");
+            string ODSGeneratedFileName = Path.Combine(SaveFolder,PDC.SerialNumber.ToString("0000000000") + "-" + PDC.CalibrationDate.ToString("yyyyMMddHHmmss") + ".CAL.ods");
             try
             {
                 // An existing file of the same name is deleted first, because File.Copy without

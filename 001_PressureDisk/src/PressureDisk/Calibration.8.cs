@@ -127,13 +127,16 @@ namespace PressureDisk
             double RefPres = 0;
             // A failed parse leaves RefPres at 0, so delta equals the normalized count.
             double.TryParse(tbRefPres.Text, out RefPres);
+            int kept = 0;
             for (int i = 0; i < Cnt; i++)
             {
-                delta[i] = norm[i] - RefPres;
-                // Each negative difference shortens every array below by one, and those arrays
-                // keep only the first Cnt entries.
-                if (delta[i] < 0) Cnt--;
+                // A negative difference has no logarithm, so that point is dropped and the
+                // points after it move up.
+                if (norm[i] - RefPres < 0) continue;
+                delta[kept] = norm[i] - RefPres;
+                Yin[kept++] = Yin[i];
             }
+            Cnt = kept;
 
             double[] dc = new double[Cnt];
             double cover_per_deg = 0;

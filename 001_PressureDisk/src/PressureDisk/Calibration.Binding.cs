@@ -127,7 +127,7 @@ namespace PressureDisk
                     tbCR.Text = PDD.comparisonResistor.ToString();
 
                     PDD.C1 = 0;
-                    tbC0.Text = PDD.C1.ToString();
+                    tbC1.Text = PDD.C1.ToString();
                     PDD.C0 = (float)coefficients[0];
                     tbC0.Text = PDD.C0.ToString();
                     PDD.B2 = 0;
@@ -234,9 +234,9 @@ namespace PressureDisk
                 // Cancelling here leaves PathVerifyDataLog empty, and the second graph still opens
                 // without a verification log.
                 if (ofdt.ShowDialog() == DialogResult.OK) PathVerifyDataLog = ofdt.FileName;
-                if (!Path.GetFullPath(ofd.FileName).Equals(Properties.Settings.Default.Folder_TXT_Rotronic))
+                if (PathVerifyDataLog != string.Empty && !Path.GetFullPath(ofdt.FileName).Equals(Properties.Settings.Default.Folder_TXT_Rotronic))
                 {
-                    Properties.Settings.Default.Folder_TXT_Rotronic = Path.GetFullPath(ofd.FileName);
+                    Properties.Settings.Default.Folder_TXT_Rotronic = Path.GetFullPath(ofdt.FileName);
                     Properties.Settings.Default.Save();
                 }
 

@@ -190,7 +190,7 @@ namespace PressureDisk
                         Found = true;
                     }
                 }
-                retValue |= Found;
+                retValue &= Found;
             }
             return retValue;
         }
@@ -218,7 +218,7 @@ namespace PressureDisk
                         Found = true;
                     }
                 }
-                retValue |= Found;
+                retValue &= Found;
             }
             return retValue;
         }
@@ -249,7 +249,7 @@ namespace PressureDisk
                         Found = true;
                     }
                 }
-                retValue |= Found;
+                retValue &= Found;
             }
             return retValue;
         }

@@ -301,9 +301,8 @@ namespace PressureDisk
 
         /// <summary>
         /// Always writes the .CAL.xml record first. The certificate export that follows runs only
-        /// when savexmlc is set and the first pressure point has a nonzero, non-NaN pressure. On
-        /// that path PDD, c1reference, c2reference and CYNENIAOperator are dereferenced. A null
-        /// c1instrument or c2instrument only leaves an empty instrument entry.
+        /// when savexmlc is set and the first pressure point has a nonzero, non-NaN pressure. A
+        /// null PDD, instrument, reference or operator only leaves its entries empty.
         /// </summary>
         public void Save(bool savexmlc, string Path,
             string XMLCertificatePath,
@@ -330,7 +329,7 @@ namespace PressureDisk
                 // Name is the serial padded to ten digits, a dash, the calibration timestamp and
                 // ".CAL.xml", for example serial 1234 gives "0000001234-...CAL.xml". Last searches
                 // on this same ten-digit prefix, so the two formats must change together.
-                filename += SerialNumber.ToString("0000000000") + "-" + CalibrationDate.ToString("yyyyMMddhhmmss") + ".CAL.xml";
+                filename += SerialNumber.ToString("0000000000") + "-" + CalibrationDate.ToString("yyyyMMddHHmmss") + ".CAL.xml";
 
                 using (XmlTextWriter textWriter = new XmlTextWriter(filename, System.Text.Encoding.UTF8))
                 {
@@ -372,7 +371,7 @@ namespace PressureDisk
             XMLCert.ProgramSource = "HPD";
             // The certificate's calibration date comes from the device, while the certificate date
             // and CertificateID below use the current time rather than CalibrationDate.
-            XMLCert.CalibrationDate = PDD.E2Calibration;
+            XMLCert.CalibrationDate = PDD == null ? CalibrationDate : PDD.E2Calibration;
             XMLCert.CertificateDate = DateTime.Now;
             // Validity is given in whole 30-day months, truncated. 365 days gives 12.
             XMLCert.Validity = (UInt16)((Validity - CalibrationDate).TotalDays / 30);
@@ -390,7 +389,7 @@ namespace PressureDisk
             XMLCert.Datalogger = new XMLCertificate.XMLCERTIFICATE.DATALOGGER();
             XMLCert.Datalogger.ProductCode = productCode;
             XMLCert.Datalogger.Type = productDescription;
-            XMLCert.Datalogger.Name = PDD.Name(PDD.TypeFromSerial(PDD.serial));
+            XMLCert.Datalogger.Name = PDD == null ? String.Empty : PDD.Name(PDD.TypeFromSerial(PDD.serial));
             XMLCert.Datalogger.Serial = SerialNumber.ToString("0000000000");
             XMLCert.Datalogger.Firmware = PDD == null ? String.Empty : PDD.Version;
 
@@ -472,10 +471,13 @@ namespace PressureDisk
             // Channel 1 References Certificate
             XMLCert.Calibrations[0].Enviroment.References[0].Certificate = new XMLCertificate.XMLCERTIFICATE.CALIBRATION.ENVIROMENT.REFERENCE.CERTIFICATE();
             XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Issuer = string.Empty;
-            XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Date = c1reference.From;
-            XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Serial = c1reference.Certificate;
+            if (c1reference != null)
+            {
+                XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Date = c1reference.From;
+                XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Serial = c1reference.Certificate;
+                XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Id = c1reference.Certificate;
+            }
             XMLCert.Calibrations[0].Enviroment.References[0].Certificate.PDF = string.Empty;
-            XMLCert.Calibrations[0].Enviroment.References[0].Certificate.Id = c1reference.Certificate;
 
             // Channel 1 points
             ushort idx = 0;
@@ -540,7 +542,7 @@ namespace PressureDisk
                 XMLCert.Calibrations[1].Enviroment.References[0].Uncertanity =PressureUncertainty;
                 XMLCert.Calibrations[1].Enviroment.References[0].UncertanityUnit = "HUMIDITY";
                 // Reference notes are copied only for the humidity channel.
-                XMLCert.Calibrations[1].Enviroment.Notes = c2reference.Note;
+                XMLCert.Calibrations[1].Enviroment.Notes = c2reference?.Note;
             }
             else
             {
@@ -551,10 +553,13 @@ namespace PressureDisk
             // Channel 2 References Certificate
             XMLCert.Calibrations[1].Enviroment.References[0].Certificate = new XMLCertificate.XMLCERTIFICATE.CALIBRATION.ENVIROMENT.REFERENCE.CERTIFICATE();
             XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Issuer = string.Empty;
-            XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Date = c2reference.From;
-            XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Serial = c2reference.Certificate;
+            if (c2reference != null)
+            {
+                XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Date = c2reference.From;
+                XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Serial = c2reference.Certificate;
+                XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Id = c2reference.Certificate;
+            }
             XMLCert.Calibrations[1].Enviroment.References[0].Certificate.PDF = string.Empty;
-            XMLCert.Calibrations[1].Enviroment.References[0].Certificate.Id = c2reference.Certificate;
 
             // Channel 2 points
             idx = 0;
@@ -607,8 +612,11 @@ namespace PressureDisk
 
             // Operator
             XMLCert.Operator = new XMLCertificate.XMLCERTIFICATE.OPERATOR();
-            XMLCert.Operator.Id = CYNENIAOperator.Tag;
-            XMLCert.Operator.Name = CYNENIAOperator.Name;
+            if (CYNENIAOperator != null)
+            {
+                XMLCert.Operator.Id = CYNENIAOperator.Tag;
+                XMLCert.Operator.Name = CYNENIAOperator.Name;
+            }
 
             // Save XML Certificate!
             string filenameCertificate=string.Empty;
