@@ -1502,7 +1502,7 @@ namespace PressureDisk
                 Cursor = Cursors.Default;
                 // This message sits in finally, so it is shown even when saving threw an
                 // exception.
-                MessageBox.Show(locRM.GetString("sSavedTo") + sfd.FileName, locRM.GetString("Information"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(locRM.GetString("sSavedTo") + sfd.FileName, locRM.GetString("sInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PressureDisk.Tests
+{
+    public class ResourcesTests
+    {
+        public static IEnumerable<object[]> Windows()
+        {
+            yield return new object[] { "Start", (Func<Control>)(() => new Start(60, true, true, true, true)) };
+            yield return new object[] { "PressureDiskStatistics", (Func<Control>)(() => new PressureDiskStatistics.PressureDiskStatistics()) };
+            yield return new object[] { "ucRange", (Func<Control>)(() => new TalsaVio.ucRange()) };
+            yield return new object[] { "ucPoint", (Func<Control>)(() => new TalsaVio.ucPoint()) };
+            yield return new object[] { "ucTalsaVioViewer", (Func<Control>)(() => new TalsaVio.ucTalsaVioViewer()) };
+            yield return new object[] { "ucRalriLixInstrument", (Func<Control>)(() => new RalriLix.ucRalriLixInstrument()) };
+            yield return new object[] { "ucRalriLixOperator", (Func<Control>)(() => new RalriLix.ucRalriLixOperator()) };
+        }
+
+        // Each window builds from its resources and lays its controls out: every control has a
+        // size, and no two siblings share a place.
+        [Theory]
+        [MemberData(nameof(Windows))]
+        public void WindowBuildsFromItsResourcesWithControlsLaidOut(string name, Func<Control> create)
+        {
+            using (Control c = create())
+            {
+                foreach (Control parent in Flatten(c).Where(p => p.Controls.Count > 0))
+                {
+                    var placed = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
+                    Assert.All(placed, k => Assert.True(k.Width > 0 && k.Height > 0, name + "." + k.Name + " has no size"));
+                    Assert.Equal(placed.Count, placed.Select(k => k.Location).Distinct().Count());
+                }
+            }
+        }
+
+        static IEnumerable<Control> Flatten(Control c)
+        {
+            yield return c;
+            foreach (Control k in c.Controls) foreach (Control d in Flatten(k)) yield return d;
+        }
+
+        [Fact]
+        public void StringsFollowTheUICulture()
+        {
+            var rm = new ResourceManager("PressureDisk.Strings", typeof(Start).Assembly);
+            Assert.Equal("LINK", rm.GetString("sLink", CultureInfo.InvariantCulture));
+            Assert.Equal("ПОДКЛЮЧИТЬ", rm.GetString("sLink", new CultureInfo("ru")));
+            Assert.Equal("ПІДКЛЮЧИТИ", rm.GetString("sLink", new CultureInfo("uk")));
+        }
+
+        // The credits window scrolls its first line down on each timer tick and closes on a click.
+        [Fact]
+        public void CreditsWindowScrollsAndClosesOnClick()
+        {
+            var f = new FENTANOR.fentanor();
+            f.Show();
+            var text = (Label)f.Controls["lText"];
+            int top = text.Top;
+            var tick = typeof(FENTANOR.fentanor).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < 5; i++) tick.Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal(top + 5, text.Top);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+            Assert.True(f.IsDisposed);
+        }
+    }
+}
