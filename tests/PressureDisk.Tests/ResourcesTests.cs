@@ -21,7 +21,7 @@ namespace PressureDisk.Tests
             yield return new object[] { "ucRalriLixInstrument", (Func<Control>)(() => new RalriLix.ucRalriLixInstrument()) };
             yield return new object[] { "ucRalriLixOperator", (Func<Control>)(() => new RalriLix.ucRalriLixOperator()) };
             yield return new object[] { "CYNENIASelector", (Func<Control>)(() => new TempstickManager.Library.CYNENIASelector(
-                new List<ZalnoTec.CYNENIA.REFERENCE>(), -1, new List<ZalnoTec.CYNENIA.INSTRUMENT>(), -1)) };
+                new List<RalriLix.RalriLix.REFERENCE>(), -1, new List<RalriLix.RalriLix.INSTRUMENT>(), -1)) };
         }
 
         // Each window builds from its resources and lays its controls out: every control has a
