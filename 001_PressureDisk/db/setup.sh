@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the local MariaDB server (if it is not running), creates the CYNENIA database and the user
-# named by the default CYNENIAConnection setting, and loads the schema. Run as root.
+# named by the default CYNENIADatabase setting, and loads the schema. Run as root.
 set -e
 cd "$(dirname "$0")"
 mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null

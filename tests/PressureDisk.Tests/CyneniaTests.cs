@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PressureDisk.Tests
 {
-    // Needs MariaDB with db/CYNENIA.sql loaded and the user of the default CYNENIAConnection setting.
+    // Needs MariaDB with db/CYNENIA.sql loaded and the user of the default CYNENIADatabase setting.
     public class CyneniaTests : IDisposable
     {
         private readonly string tag = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);

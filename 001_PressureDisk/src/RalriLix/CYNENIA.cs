@@ -7,7 +7,7 @@ using MySql.Data.MySqlClient;
 namespace RalriLix
 {
     /// <summary>
-    /// Static lookups against the lab database (CYNENIAConnection setting, tables in
+    /// Static lookups against the lab database (CYNENIADatabase setting, tables in
     /// db/CYNENIA.sql) into the RalriLix row types. As in ZalnoTec.CYNENIA, a failed connection
     /// or query shows up only as null or an empty list.
     /// </summary>
@@ -18,7 +18,7 @@ namespace RalriLix
             List<T> rows = new List<T>();
             try
             {
-                using (MySqlConnection cn = new MySqlConnection(PressureDisk.Properties.Settings.Default.CYNENIAConnection))
+                using (MySqlConnection cn = new MySqlConnection(PressureDisk.Properties.Settings.Default.CYNENIADatabase))
                 {
                     cn.Open();
                     MySqlCommand command = new MySqlCommand(sql, cn);

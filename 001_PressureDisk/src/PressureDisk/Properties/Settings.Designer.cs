@@ -102,9 +102,9 @@ namespace PressureDisk.Properties {
         /// <summary>Connection to the lab records database (tables in db/CYNENIA.sql); application scope, set in PressureDisk.exe.config.</summary>
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=3306;Uid=labuser;Pwd=labuser;Database=CYNENIA")]
-        public string CYNENIAConnection {
+        public string CYNENIADatabase {
             get {
-                return ((string)(this["CYNENIAConnection"]));
+                return ((string)(this["CYNENIADatabase"]));
             }
         }
 
