@@ -49,7 +49,7 @@ namespace ZalnoTec
 
         public static CYNENIA.REFERENCE getReference(long id)
         {
-            return CYNENIA.getReference("Server=10.0.0.227;Port=3306;Uid=labuser;Pwd=<password>;Database=CYNENIA", id);
+            return CYNENIA.getReference(PressureDisk.Properties.Settings.Default.CYNENIADatabase, id);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace ZalnoTec
         /// </summary>
         public static List<CYNENIA.REFERENCE> getReference(CYNENIA.REFERENCE.TYPE type=CYNENIA.REFERENCE.TYPE.TEMPERATURE)
         {
-            return CYNENIA.getReference("Server=10.0.0.227;Port=3306;Uid=labuser;Pwd=<password>;Database=CYNENIA", type);
+            return CYNENIA.getReference(PressureDisk.Properties.Settings.Default.CYNENIADatabase, type);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace ZalnoTec
 
         public static List<CYNENIA.OPERATOR> getOperator()
         {
-            return CYNENIA.getOperator("Server=10.0.0.227;Port=3306;Uid=labuser;Pwd=<password>;Database=CYNENIA");
+            return CYNENIA.getOperator(PressureDisk.Properties.Settings.Default.CYNENIADatabase);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace ZalnoTec
         
         public static CYNENIA.INSTRUMENT getInstrument(long id)
         {
-            return CYNENIA.getInstrument("Server=10.0.0.227;Port=3306;Uid=labuser;Pwd=<password>;Database=CYNENIA",id);
+            return CYNENIA.getInstrument(PressureDisk.Properties.Settings.Default.CYNENIADatabase,id);
         }
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace ZalnoTec
 
         public static List<CYNENIA.INSTRUMENT> getInstrument(CYNENIA.INSTRUMENT.TYPE type = CYNENIA.INSTRUMENT.TYPE.TEMPERATURE)
         {
-            return CYNENIA.getInstrument("Server=10.0.0.227;Port=3306;Uid=labuser;Pwd=<password>;Database=CYNENIA", type);
+            return CYNENIA.getInstrument(PressureDisk.Properties.Settings.Default.CYNENIADatabase, type);
         }
 
 
