@@ -19,6 +19,18 @@ namespace TalsaVio
             this.InitializeComponent(text);
         }//OkCancelDialog()
 
+        /// <summary>False keeps the dialog open on OK, showing the control's error marks.</summary>
+        protected virtual bool Check()
+        {
+            return true;
+        }//Check()
+
+        private void bOk_Click(object sender, System.EventArgs e)
+        {
+            if (this.Check())
+                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+        }//bOk_Click()
+
         #region Windows Form Designer generated code
         private void InitializeComponent(string text)
         {
@@ -34,13 +46,13 @@ namespace TalsaVio
             // 
             // bOk
             // 
-            this.bOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.bOk.Location = new System.Drawing.Point(width - 168, this.control.Bottom + 6);
             this.bOk.Name = "bOk";
             this.bOk.Size = new System.Drawing.Size(75, 23);
             this.bOk.TabIndex = 1;
             this.bOk.Text = "OK";
             this.bOk.UseVisualStyleBackColor = true;
+            this.bOk.Click += new System.EventHandler(this.bOk_Click);
             // 
             // bCancel
             // 
@@ -87,6 +99,11 @@ internal class Point : TalsaVio.OkCancelDialog
         ((TalsaVio.ucPoint)this.control).Set(point, unit);
     }//Set( point, unit )
 
+    protected override bool Check()
+    {
+        return this.Get() != null;
+    }//Check()
+
     /// <summary>Null when the value or the reference does not parse.</summary>
     public TalsaVio.TalsaVio.Point Get()
     {
@@ -103,6 +120,11 @@ internal class Range : TalsaVio.OkCancelDialog
     {
         ((TalsaVio.ucRange)this.control).Set(range);
     }//Set( range )
+
+    protected override bool Check()
+    {
+        return this.Get() != null;
+    }//Check()
 
     /// <summary>Null when a bound does not parse or the minimum is above the maximum.</summary>
     public TalsaVio.TalsaVio.Range Get()
