@@ -34,6 +34,14 @@ static int tx_len, rx_len, rx_pos;
 static const char *description(void) { return sim_hd_cable() ? "USB-RS232-HD" : "SDI USB Interface"; }
 static const char *serial_number(void) { return sim_hd_cable() ? "FTHD0001" : "SDI00001"; }
 
+/* Picks the logger that PDSIM_MODEL/PDSIM_CABLE/PDSIM_STATE name, under the lock. */
+static void select_logger(void)
+{
+  pthread_mutex_lock(&lock);
+  sim_select();
+  pthread_mutex_unlock(&lock);
+}
+
 /* Mono passes strings as UTF-8; a UTF-16 string (CharSet.Unicode) is narrowed here too. */
 static void narrow(const char *s, char *out, int n)
 {
@@ -44,7 +52,7 @@ static void narrow(const char *s, char *out, int n)
 
 unsigned int FT_ListDevices(void *arg1, void *arg2, unsigned int flags)
 {
-  sim_select();
+  select_logger();
   if (flags & FT_LIST_NUMBER_ONLY) {
     *(uint32_t *)arg1 = 1;
     return FT_OK;
@@ -70,14 +78,14 @@ static unsigned int open_device(uint32_t *pHandle)
 
 unsigned int FT_Open(int device, uint32_t *pHandle)
 {
-  sim_select();
+  select_logger();
   return device == 0 ? open_device(pHandle) : FT_DEVICE_NOT_FOUND;
 }
 
 unsigned int FT_OpenEx(const char *arg, unsigned int flags, uint32_t *pHandle)
 {
   char name[65];
-  sim_select();
+  select_logger();
   narrow(arg, name, sizeof name);
   if ((flags == FT_OPEN_BY_SERIAL_NUMBER && !strcmp(name, serial_number()))
       || (flags == FT_OPEN_BY_DESCRIPTION && !strcmp(name, description())))
