@@ -11,7 +11,7 @@ using Xunit;
 namespace PressureDisk.Tests
 {
     /// <summary>Mission analysis (UNI EN 13060 10.2), Mission list, statistics and exports.</summary>
-    public class AnalysisTests
+    public partial class AnalysisTests
     {
         static readonly DateTime Start = new DateTime(2024, 3, 5, 14, 0, 0);
 
@@ -96,6 +96,25 @@ namespace PressureDisk.Tests
             Assert.Equal(pdd.getLoggedReading(10).T, sheet.GetRow(11).GetCell(1).NumericCellValue, 3);
             Assert.Equal(pdd.getLoggedReading(10).P / 100000, sheet.GetRow(11).GetCell(2).NumericCellValue, 6);
             Assert.Equal(2 * 2048, sheet.GetColumnWidth(0));
+        }
+
+        [Fact]
+        public void RhTempCalibrationHelperFollowsTheSelectedRow()
+        {
+            var pdd = new PressureDiskDevice(MakeDat(Dir(), 3, 30));
+            using (var mission = new PressureDiskMissionControl.Mission(pdd))
+            using (var form = new Form())
+            {
+                form.Controls.Add(mission);
+                form.Show();
+                var helper = new PressureDisk.Controls.RHTempCalibrationHelper(pdd);
+                mission.GetType().GetField("RHTCH", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mission, helper);
+                helper.Show();
+                Field<ListView>(mission, "lvData").Items[7].Selected = true;
+                Call(mission, "lvData_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Contains(All(helper), c => c.Text == pdd.getLoggedReading(7).TC.ToString());
+                helper.Close();
+            }
         }
     }
 }
