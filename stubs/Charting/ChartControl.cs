@@ -257,7 +257,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         void DrawYLabels(Graphics g, Axis axis, double min, double max, float x, bool right)
         {
             double step = Step(max - min);
-            string format = axis.LabelStyle.Format.Length > 0 ? axis.LabelStyle.Format : "0.###";
+            string format = axis.LabelStyle.Format.Length > 0 ? axis.LabelStyle.Format : "F" + Math.Max(0, -(int)Math.Floor(Math.Log10(step)));
             using (Brush b = new SolidBrush(axis.LabelStyle.ForeColor))
                 for (double v = Math.Ceiling(min / step) * step; v <= max + step / 1000; v += step)
                 {
