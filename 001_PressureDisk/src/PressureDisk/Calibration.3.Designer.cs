@@ -496,7 +496,6 @@ namespace PressureDisk
             // 
             // bPirFile
             // 
-            this.bPirFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.bPirFile.Location = new System.Drawing.Point(8, 616);
             this.bPirFile.Name = "bPirFile";
             this.bPirFile.Size = new System.Drawing.Size(181, 23);
@@ -598,15 +597,14 @@ namespace PressureDisk
             // 
             // Calibration
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.bCancel;
             this.ClientSize = new System.Drawing.Size(1042, 715);
             this.Controls.Add(this.bDefault);
             this.Controls.Add(this.bWrite);
             this.Controls.Add(this.bCancel);
             this.Controls.Add(this.tcMain);
-            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MinimizeBox = false;
             this.Name = "Calibration";
