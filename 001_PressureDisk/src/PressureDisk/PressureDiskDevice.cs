@@ -15,6 +15,8 @@ namespace PressureDisk
     public enum VelvirexDeviceType
     {
       UNDEFINED = 0,
+      UNKNOWN = 0,
+      ANALOGUE = 3,
       TEMPSTICKRADIO = 3,
       S_MICRO = 4,
       PRESSUREDISK = 5,
@@ -322,6 +324,38 @@ namespace PressureDisk
 		public const ushort HI_SPEED        = 0x200;      // elevata velocità di acquisizione iniziale (utilizzato per PasteurDisk)
     public const ushort FLOAT_COUNT     = 0x400;      // la flash memory contiene campioni in floating point (32 bit per campione)
     public const ushort DECIMAL_COUNT   = 0x800;      // campioni a 12 bit (valori tra 0 e 4095 equivalenti tra -273°C e +273°C) - HY-PD 8''
+    public const ushort DEVICE_MODEL_MASK = 0x0F;         // model code nibble (MODEL_PRESSUREDISK, MODEL_HUMYDISK, ...)
+    public const ushort DEVICE_MODEL_LOWPOWER = FLOAT_COUNT; // temperature word is a TinyPositiveFloat
+
+    /// <summary>
+    /// Mission flags as the main window sets and tests them on Mission.flags. READ_FAILURE and
+    /// FIRMWARE_NOT_SUPPORTED are whole-word values, the others single bits.
+    /// </summary>
+    public static class VelvirexMissionFlags
+    {
+      public const ushort READ_FAILURE = 0xFFFF;
+      public const ushort FIRMWARE_NOT_SUPPORTED = 0xFFFE;
+      public const ushort DISABLED = PressureDiskMission.ACQ_FLAG_STOPPED;
+      public const ushort MEM_FULL = PressureDiskMission.ACQ_FLAG_MEMFULL;
+      public const ushort NEW_MISSION = 0x1000;
+      public const ushort TEMPERATURE_TRG = PressureDiskMission.ACQ_FLAG_START_ABOVE;
+      public const ushort RH_TEMP_TRG = PressureDiskMission.ACQ_FLAG_START_BELOW;
+      public const ushort CAL_WARNING_ENABLE = PressureDiskMission.ACQ_FLAG_CALIB;
+    }
+
+    /// <summary>
+    /// Mission flag bits as the calibration form shows them.
+    /// </summary>
+    public static class XMR_FLAGS
+    {
+      public const ushort IS_STARTED = PressureDiskMission.ACQ_FLAG_STARTED;
+      public const ushort IS_STOPPED = PressureDiskMission.ACQ_FLAG_STOPPED;
+      public const ushort IS_MEM_FULL = PressureDiskMission.ACQ_FLAG_MEMFULL;
+      public const ushort IS_MANUAL_START = VelvirexMissionFlags.NEW_MISSION;
+      public const ushort HAS_RADIO = PressureDiskMission.ACQ_FLAG_RADIO;
+      public const ushort START_ABOVE = PressureDiskMission.ACQ_FLAG_START_ABOVE;
+      public const ushort START_BELOW = PressureDiskMission.ACQ_FLAG_START_BELOW;
+    }
 
     private SolnoRel.communication communication;
 		public PressureDiskProgress progress;
@@ -1472,12 +1506,13 @@ namespace PressureDisk
       try
       {
         communication.exchangePacket(SENT, RECV, 1000);
+        return RECV.flags;
       }
       catch (Exception)
       {
       }
-      // Communication errors are ignored. The flags then come from the unfilled reply packet.
-      return RECV.flags;
+      // Communication errors and short replies are ignored and reported as a read failure.
+      return VelvirexMissionFlags.READ_FAILURE;
     }
 
     public PressureDiskMission getHumidiskMission()
@@ -1512,14 +1547,14 @@ namespace PressureDisk
       Mission.checkTrigger = 0;
       Mission.checkPeriod = 60;
 
-      if (RECV.size > 22)
+      if (RECV.size > 26)
       {
         Mission.averages = RECV.averages;
         // The RHTemp packet has no second averaging field, so both use the same value.
         Mission.averages2 = Mission.averages;
       }
 
-      if (RECV.size > 26)
+      if (RECV.size > 22)
         Mission.can_stop = true;
       // stop is copied whatever the size. can_stop tells callers whether the value is meaningful.
       Mission.stop = RECV.stop;
@@ -2151,7 +2186,7 @@ namespace PressureDisk
       try
       {
         // The fast path needs both the HI_SPEED model bit and an RS232HD reader port. Anything
-        // thrown is swallowed here, so failure shows only through DownloadStatus and FLASH.
+        // thrown ends the download as DNL_ERROR.
         if ((model & HI_SPEED) > 0 && communication.getReaderPort() is SolnoRel.deviceRS232HD)
           fastDownload();
         else
@@ -2159,6 +2194,7 @@ namespace PressureDisk
       }
       catch (Exception)
       {
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_ERROR;
       }
     }
 
@@ -2172,7 +2208,8 @@ namespace PressureDisk
     {
       if (progress != null)
         progress.showProgressStop();
-      pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
+      if (pDownloadStatus == DOWNLOAD_STATUS.DNL_RUNNING)
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
     }
 
     /// <summary>
@@ -2513,9 +2550,8 @@ namespace PressureDisk
       try
       {
         Byte[] tmp;
-        // The file name is serial-missionEpoch.DAT. The hour uses a 12-hour format, so runs
-        // started 12 hours apart on the same day get the same name.
-        string fn = dir + Path.DirectorySeparatorChar + serial.ToString() + "-" + Mission.epoch.ToString("yyyyMMddhhmmss") + ".DAT";
+        // The file name is serial-missionEpoch.DAT, with a 24-hour clock.
+        string fn = dir + Path.DirectorySeparatorChar + serial.ToString() + "-" + Mission.epoch.ToString("yyyyMMddHHmmss") + ".DAT";
         System.IO.Stream S = System.IO.File.OpenWrite(fn);
 
         tmp = BitConverter.GetBytes(model);
