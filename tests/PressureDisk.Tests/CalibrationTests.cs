@@ -8,9 +8,15 @@ using Xunit;
 
 namespace PressureDisk.Tests
 {
-    public class CalibrationTests
+    /// <summary>
+    /// The Calibration form's jobs through its own handlers, on a pressure logger of the logger
+    /// stand-in (stubs/native) linked as the main window links it.
+    /// </summary>
+    public class CalibrationTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        private readonly string state = Path.Combine(Path.GetTempPath(), "pdsim-calibration-" + Guid.NewGuid().ToString("N") + ".state");
+        private SolnoRel.deviceUSB usb;
 
         private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         private static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
@@ -24,7 +30,6 @@ namespace PressureDisk.Tests
             return dir;
         }
 
-        /// <summary>An NTC pressure logger (serial 1…) with the default coefficients, opened in the form.</summary>
         private static Calibration Open(PressureDiskDevice PDD)
         {
             var form = new Calibration(PDD, null);
@@ -32,9 +37,57 @@ namespace PressureDisk.Tests
             return form;
         }
 
-        private static PressureDiskDevice Device()
+        /// <summary>Links (again) to the simulated pressure logger of this test.</summary>
+        private PressureDiskDevice Device()
         {
-            return new PressureDiskDevice((ushort)0) { serial = 1500110042, E2ROM = new byte[1024], e2romSize = 1024, flashSize = 1 << 20 };
+            usb?.close();
+            Environment.SetEnvironmentVariable("PDSIM_STATE", state);
+            Environment.SetEnvironmentVariable("PDSIM_MODEL", "pressure");
+            Environment.SetEnvironmentVariable("PDSIM_CABLE", "");
+            usb = new SolnoRel.deviceUSB();
+            Assert.True(usb.open(Array.FindIndex(usb.listDevices(), name => name.StartsWith("SDI")), 9600));
+            usb.setLine(true);
+            var c = new SolnoRel.communication();
+            c.setReaderPort(usb);
+            var PDD = new PressureDiskDevice(c);
+            Assert.True(PDD.Link());
+            return PDD;
+        }
+
+        public void Dispose()
+        {
+            usb?.close();
+            File.Delete(state);
+        }
+
+        /// <summary>Runs a handler that ends in a message box, closing the box once it shows.</summary>
+        private static void Confirmed(Action handler)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (!(f is Calibration)) f.Close(); };
+                timer.Start();
+                handler();
+            }
+        }
+
+        /// <summary>Fills the grid from P = (N − 20000 + 10·T) · (8 + 0.01·T) and fits it.</summary>
+        private static readonly double[] pressure = { 10000, 100000, 200000, 300000, 400000 };
+        private static readonly double[] celsius = { 30, 60, 90, 121, 135 };
+        private static double Count(double p, double t) => p / (8 + 0.01 * t) + 20000 - 10 * t;
+
+        private static void PressureFit(Calibration form)
+        {
+            var rows = (BindingSource)Field<DataGridView>(form, "dgvPressureVsTemperature").DataSource;
+            for (int i = 0; i < celsius.Length; i++)
+            {
+                var row = (MatrixRow)rows[i + 1];
+                row.Temperature = celsius[i];
+                row.Pressure0 = Count(pressure[0], celsius[i]); row.Pressure1 = Count(pressure[1], celsius[i]);
+                row.Pressure2 = Count(pressure[2], celsius[i]); row.Pressure3 = Count(pressure[3], celsius[i]);
+                row.Pressure4 = Count(pressure[4], celsius[i]);
+            }
+            Call(form, "bPCalibrate_Click", null, EventArgs.Empty);
         }
 
         [Fact]
@@ -67,23 +120,9 @@ namespace PressureDisk.Tests
         public void PressureFitFromTheGridReproducesTheReferences()
         {
             PressureDiskDevice PDD = Device();
-            double[] pressure = { 10000, 100000, 200000, 300000, 400000 };
-            double[] celsius = { 30, 60, 90, 121, 135 };
-            // A count model the fit must find again: P = (N - 20000 + 10·T) · (8 + 0.01·T).
-            Func<double, double, double> count = (p, t) => p / (8 + 0.01 * t) + 20000 - 10 * t;
             using (Calibration form = Open(PDD))
             {
-                var rows = (BindingSource)Field<DataGridView>(form, "dgvPressureVsTemperature").DataSource;
-                for (int i = 0; i < celsius.Length; i++)
-                {
-                    var row = (MatrixRow)rows[i + 1];
-                    row.Temperature = celsius[i];
-                    row.Pressure0 = count(pressure[0], celsius[i]); row.Pressure1 = count(pressure[1], celsius[i]);
-                    row.Pressure2 = count(pressure[2], celsius[i]); row.Pressure3 = count(pressure[3], celsius[i]);
-                    row.Pressure4 = count(pressure[4], celsius[i]);
-                }
-                Call(form, "bPCalibrate_Click", null, EventArgs.Empty);
-
+                PressureFit(form);
                 var fitted = new PressureDiskDevice((ushort)0) { serial = PDD.serial };
                 fitted.A0 = float.Parse(Text(form, "tbA0")); fitted.A1 = float.Parse(Text(form, "tbA1"));
                 fitted.A2 = float.Parse(Text(form, "tbA2")); fitted.A3 = float.Parse(Text(form, "tbA3"));
@@ -91,9 +130,48 @@ namespace PressureDisk.Tests
                 fitted.B2 = float.Parse(Text(form, "tbB2")); fitted.C0 = float.Parse(Text(form, "tbC0")); fitted.C1 = float.Parse(Text(form, "tbC1"));
                 foreach (double t in celsius)
                     foreach (double p in pressure)
-                        Assert.InRange(fitted.countsToPascal((float)count(p, t), (float)(t + 273.15)) - p, -200, 200);
+                        Assert.InRange(fitted.countsToPascal((float)Count(p, t), (float)(t + 273.15)) - p, -200, 200);
                 Assert.Equal(25, Field<PressureDiskCertificate>(form, "PDC").PressurePoints.Count);
             }
+        }
+
+        [Fact]
+        public void WriteSendsTheCoefficientsAndSavesRecordCertificateAndBackup()
+        {
+            PressureDiskDevice PDD = Device();
+            string certificates = Folder(), xml = Folder(), codes = Folder();
+            File.WriteAllText(Path.Combine(codes, "pd.csv"), "TS13PRD,PressureDisk 13,ts13.png\n");
+            using (Calibration form = Open(PDD))
+            {
+                Set(form, "tbCertificateFolder", certificates);
+                Set(form, "tbXMLCertificateFolder", xml);
+                Set(form, "tbProductCodes", codes);
+                Call(form, "UpdateProductCodes");
+                PressureFit(form);
+                string a0 = Text(form, "tbA0");
+                Confirmed(() => Call(form, "bWrite_Click", null, EventArgs.Empty));
+
+                Assert.Equal("", Field<ErrorProvider>(form, "epError").GetError(Field<Button>(form, "bWrite")));
+                Assert.Equal(float.Parse(a0), Device().A0);
+                string serial = PDD.serial.ToString("0000000000");
+                Assert.Single(Directory.GetFiles(certificates, serial + "-*.CAL.xml"));
+                Assert.Single(Directory.GetFiles(certificates, serial + "_*.PE2"));
+                string certificate = File.ReadAllText(Directory.GetFiles(Path.Combine(xml, "PD"), "PD_" + serial + "_*.xml").Single());
+                Assert.Contains("<ProductCode>TS13PRD</ProductCode>", certificate);
+            }
+        }
+
+        [Fact]
+        public void SerializeWritesThePackedSerial()
+        {
+            using (Calibration form = Open(Device()))
+            {
+                foreach (var digit in new[] { ("tbSR", 1), ("tbSM", 5), ("tbSF", 0), ("tbST", 2), ("tbSE", 1), ("tbSL", 1) })
+                    Set(form, digit.Item1, digit.Item2);
+                Set(form, "tbSSSSS", "0042");
+                Call(form, "bSerialize_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(1502110042u, Device().E2serial);
         }
 
         [Fact]
