@@ -71,10 +71,10 @@ namespace PressureDisk.Tests
             }
         }
 
-        /// <summary>Fills the grid from P = (N − 20000 + 10·T) · (8 + 0.01·T) and fits it.</summary>
+        /// <summary>Fills the grid from P = (N − 20000 + 10·T) · (10 + 0.01·T) and fits it.</summary>
         private static readonly double[] pressure = { 10000, 100000, 200000, 300000, 400000 };
         private static readonly double[] celsius = { 30, 60, 90, 121, 135 };
-        private static double Count(double p, double t) => p / (8 + 0.01 * t) + 20000 - 10 * t;
+        private static double Count(double p, double t) => p / (10 + 0.01 * t) + 20000 - 10 * t;
 
         private static void PressureFit(Calibration form)
         {

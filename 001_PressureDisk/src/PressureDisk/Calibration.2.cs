@@ -511,11 +511,11 @@ namespace PressureDisk
             {
                 tpPressure.Text = "Humidity";
                 gbPressureParameters.Text = "Parameters (%RH)";
-                // On humidity devices these header cells are overwritten with string set points.
-                // This replaces the numeric defaults set in the constructor.
-                dgvPressureVsTemperature.Rows[0].Cells[1].Value = "30";
-                dgvPressureVsTemperature.Rows[0].Cells[2].Value = "50";
-                dgvPressureVsTemperature.Rows[0].Cells[3].Value = "80";
+                // On humidity devices these header cells are overwritten with the set points, as
+                // numbers: the cells are bound to double columns.
+                dgvPressureVsTemperature.Rows[0].Cells[1].Value = 30d;
+                dgvPressureVsTemperature.Rows[0].Cells[2].Value = 50d;
+                dgvPressureVsTemperature.Rows[0].Cells[3].Value = 80d;
             }
 
             // Automatic mode switches to the pressure tab and calibrates. Print/save runs only if

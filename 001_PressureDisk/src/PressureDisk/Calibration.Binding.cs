@@ -592,7 +592,7 @@ namespace PressureDisk
                     if (!val.Equals(string.Empty) && row < dgvPressureVsTemperature.Rows.Count && col < dgvPressureVsTemperature.Rows[row].Cells.Count)
                     {
                         double d = 0;
-                        if (double.TryParse(val, NumberStyles.Any, nic, out d)) dgvPressureVsTemperature.Rows[row].Cells[col].Value = d.ToString();
+                        if (double.TryParse(val, NumberStyles.Any, nic, out d)) dgvPressureVsTemperature.Rows[row].Cells[col].Value = d;
                     }
                     col++;
                 }
