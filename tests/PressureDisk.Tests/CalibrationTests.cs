@@ -37,12 +37,24 @@ namespace PressureDisk.Tests
             return form;
         }
 
-        /// <summary>Links (again) to the simulated pressure logger of this test.</summary>
-        private PressureDiskDevice Device()
+        /// <summary>A device holding the coefficients the form shows, as Write would set them.</summary>
+        private static PressureDiskDevice Fitted(Calibration form, uint serial)
+        {
+            var d = new PressureDiskDevice((ushort)0) { serial = serial };
+            foreach (string box in new[] { "A", "B", "C", "D", "PR", "CR", "A0", "A1", "A2", "A3", "B0", "B1", "B2", "C0", "C1" })
+            {
+                string name = box == "A" || box == "B" || box == "C" || box == "D" ? "ntc" + box : box == "PR" ? "parallelResistor" : box == "CR" ? "comparisonResistor" : box;
+                typeof(PressureDiskDevice).GetField(name).SetValue(d, float.Parse(Text(form, "tb" + box)));
+            }
+            return d;
+        }
+
+        /// <summary>Links (again) to the simulated logger of this test.</summary>
+        private PressureDiskDevice Device(string model = "pressure")
         {
             usb?.close();
             Environment.SetEnvironmentVariable("PDSIM_STATE", state);
-            Environment.SetEnvironmentVariable("PDSIM_MODEL", "pressure");
+            Environment.SetEnvironmentVariable("PDSIM_MODEL", model);
             Environment.SetEnvironmentVariable("PDSIM_CABLE", "");
             usb = new SolnoRel.deviceUSB();
             Assert.True(usb.open(Array.FindIndex(usb.listDevices(), name => name.StartsWith("SDI")), 9600));
@@ -106,10 +118,7 @@ namespace PressureDisk.Tests
                 }
                 Call(form, "bCCalibrate_Click", Field<Button>(form, "bCCalibrateNTC"), EventArgs.Empty);
 
-                var fitted = new PressureDiskDevice((ushort)0) { serial = PDD.serial };
-                fitted.ntcA = float.Parse(Text(form, "tbA")); fitted.ntcB = float.Parse(Text(form, "tbB"));
-                fitted.ntcC = float.Parse(Text(form, "tbC")); fitted.ntcD = float.Parse(Text(form, "tbD"));
-                fitted.parallelResistor = float.Parse(Text(form, "tbPR")); fitted.comparisonResistor = float.Parse(Text(form, "tbCR"));
+                PressureDiskDevice fitted = Fitted(form, PDD.serial);
                 for (int i = 0; i < reference.Length; i++)
                     Assert.InRange(fitted.countsToCelsius(float.Parse(Text(form, "tbCC" + i))) - reference[i], -0.05, 0.05);
                 Assert.Equal(6, Field<PressureDiskCertificate>(form, "PDC").TemperaturePoints.Count);
@@ -123,11 +132,7 @@ namespace PressureDisk.Tests
             using (Calibration form = Open(PDD))
             {
                 PressureFit(form);
-                var fitted = new PressureDiskDevice((ushort)0) { serial = PDD.serial };
-                fitted.A0 = float.Parse(Text(form, "tbA0")); fitted.A1 = float.Parse(Text(form, "tbA1"));
-                fitted.A2 = float.Parse(Text(form, "tbA2")); fitted.A3 = float.Parse(Text(form, "tbA3"));
-                fitted.B0 = float.Parse(Text(form, "tbB0")); fitted.B1 = float.Parse(Text(form, "tbB1"));
-                fitted.B2 = float.Parse(Text(form, "tbB2")); fitted.C0 = float.Parse(Text(form, "tbC0")); fitted.C1 = float.Parse(Text(form, "tbC1"));
+                PressureDiskDevice fitted = Fitted(form, PDD.serial);
                 foreach (double t in celsius)
                     foreach (double p in pressure)
                         Assert.InRange(fitted.countsToPascal((float)Count(p, t), (float)(t + 273.15)) - p, -200, 200);
@@ -234,6 +239,64 @@ namespace PressureDisk.Tests
                 var style = new DataGridViewCellStyle();
                 Call(form, "dgvPressureVsTemperature_CellFormatting", null, new DataGridViewCellFormattingEventArgs(2, -1, null, typeof(double), style));
                 Call(form, "dgvPressureVsTemperature_CellFormatting", null, new DataGridViewCellFormattingEventArgs(-1, 2, null, typeof(double), style));
+            }
+        }
+
+        [Fact]
+        public void HumidityFitOverMoreSetPointsThanTemperatures()
+        {
+            // RH = −5 + (0.006 + 0.0001·(T − 300 K))·N at 3 temperatures × 4 set points, grouped by
+            // temperature as the process log and the strips (TMS, HCS) give them.
+            double[] rh = { 20, 40, 60, 80 }, kelvin = { 293.15, 313.15, 333.15 };
+            Func<double, double, double> count = (h, k) => (h + 5) / (0.006 + 0.0001 * (k - 300));
+            var log = new PressureCalib.Process.PROCESSLOG();
+            log.data = kelvin.Select(k => rh.Select(h => new[] { new PressureCalib.Process.AVERAGE(), new PressureCalib.Process.AVERAGE() }).ToArray()).ToArray();
+            var tms = new System.Collections.Generic.List<double>();
+            var hcs = new System.Collections.Generic.List<double>();
+            for (int i = 0; i < kelvin.Length; i++)
+                for (int j = 0; j < rh.Length; j++)
+                {
+                    log.data[i][j][1].Add(DateTime.Now, rh[j]);
+                    tms.Add(kelvin[i] - 273.15);
+                    hcs.Add(count(rh[j], kelvin[i]));
+                }
+            PressureDiskDevice PDD = Device("humidity");
+            using (Calibration form = Open(PDD))
+            {
+                typeof(Calibration).GetField("ProcessLog", Any).SetValue(form, log);
+                typeof(Calibration).GetField("TMS", Any).SetValue(form, tms);
+                typeof(Calibration).GetField("HCS", Any).SetValue(form, hcs);
+                Call(form, "bPCalibrate_Click", null, EventArgs.Empty);
+
+                PressureDiskDevice fitted = Fitted(form, PDD.serial);
+                foreach (double k in kelvin)
+                    foreach (double h in rh)
+                        Assert.InRange(fitted.countsToPascal((float)count(h, k), (float)k) - h, -0.5, 0.5);
+            }
+        }
+
+        [Fact]
+        public void PiraniFitLeavesOutPointsBelowTheReferenceCount()
+        {
+            // P = 10^2 · dc^1.5 with dc = 1000 / (count − 5000) at a steady temperature count; the
+            // first point lies below the reference count 5000 and has no logarithm.
+            double[] counts = { 4000, 5100, 5300, 5700, 6500, 8000, 11000, 17000 };
+            var data = new CalibrationData();
+            using (Calibration form = Open(Device()))
+            {
+                Set(form, "tbRefTemp", 30000); Set(form, "tbRefPres", 5000); Set(form, "tbCoverDeg", 1000);
+                for (int i = 0; i < counts.Length; i++)
+                {
+                    data.Points.Add(new CalibrationPoint(DateTime.Now, 0, (ushort)counts[i], 30000));
+                    Set(form, "tbPCnt" + i, counts[i]);
+                    Set(form, "tbPR" + i, i == 0 ? 1 : 100 * Math.Pow(1000 / (counts[i] - 5000), 1.5));
+                }
+                typeof(Calibration).GetField("PiraniCalibrationData", Any).SetValue(form, data);
+                Call(form, "bPirCalib_Click", null, EventArgs.Empty);
+
+                Assert.Equal(2.0, double.Parse(Text(form, "tbP0")), 1);
+                for (int i = 1; i < counts.Length; i++)
+                    Assert.Equal(100 * Math.Pow(1000 / (counts[i] - 5000), 1.5), double.Parse(Text(form, "tbPC" + (i - 1))), 1);
             }
         }
     }
