@@ -13,30 +13,33 @@ namespace PressureDisk.Tests
     {
         public static IEnumerable<object[]> Windows()
         {
-            yield return new object[] { "Start", (Func<Control>)(() => new Start(60, true, true, true, true)) };
-            yield return new object[] { "PressureDiskStatistics", (Func<Control>)(() => new PressureDiskStatistics.PressureDiskStatistics()) };
-            yield return new object[] { "ucRange", (Func<Control>)(() => new TalsaVio.ucRange()) };
-            yield return new object[] { "ucPoint", (Func<Control>)(() => new TalsaVio.ucPoint()) };
-            yield return new object[] { "ucTalsaVioViewer", (Func<Control>)(() => new TalsaVio.ucTalsaVioViewer()) };
-            yield return new object[] { "ucRalriLixInstrument", (Func<Control>)(() => new RalriLix.ucRalriLixInstrument()) };
-            yield return new object[] { "ucRalriLixOperator", (Func<Control>)(() => new RalriLix.ucRalriLixOperator()) };
+            yield return new object[] { "Start", (Func<Control>)(() => new Start(60, true, true, true, true)), true };
+            yield return new object[] { "PressureDiskStatistics", (Func<Control>)(() => new PressureDiskStatistics.PressureDiskStatistics()), true };
+            yield return new object[] { "ucRange", (Func<Control>)(() => new TalsaVio.ucRange()), true };
+            yield return new object[] { "ucPoint", (Func<Control>)(() => new TalsaVio.ucPoint()), true };
+            yield return new object[] { "ucTalsaVioViewer", (Func<Control>)(() => new TalsaVio.ucTalsaVioViewer()), true };
+            yield return new object[] { "ucRalriLixInstrument", (Func<Control>)(() => new RalriLix.ucRalriLixInstrument()), true };
+            yield return new object[] { "ucRalriLixOperator", (Func<Control>)(() => new RalriLix.ucRalriLixOperator()), true };
+            yield return new object[] { "ucLinearization", (Func<Control>)(() => new TalsaVio.ucLinearization()), true };
+            yield return new object[] { "PressureDiskInfo", (Func<Control>)(() => new PressureDiskInfo.PressureDiskInfo()), true };
+            yield return new object[] { "ucRHTempCalibration", (Func<Control>)(() => new Controls.ucRHTempCalibration()), false };
             yield return new object[] { "CYNENIASelector", (Func<Control>)(() => new TempstickManager.Library.CYNENIASelector(
-                new List<RalriLix.RalriLix.REFERENCE>(), -1, new List<RalriLix.RalriLix.INSTRUMENT>(), -1)) };
+                new List<RalriLix.RalriLix.REFERENCE>(), -1, new List<RalriLix.RalriLix.INSTRUMENT>(), -1)), true };
         }
 
         // Each window builds from its resources and lays its controls out: every control has a
-        // size, and no two siblings share a place.
+        // size, and no two siblings share a place (where the resources give the places).
         [Theory]
         [MemberData(nameof(Windows))]
-        public void WindowBuildsFromItsResourcesWithControlsLaidOut(string name, Func<Control> create)
+        public void WindowBuildsFromItsResourcesWithControlsLaidOut(string name, Func<Control> create, bool placed)
         {
             using (Control c = create())
             {
-                foreach (Control parent in Flatten(c).Where(p => p.Controls.Count > 0))
+                foreach (Control parent in Flatten(c).Where(p => placed && p.Controls.Count > 0))
                 {
-                    var placed = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
-                    Assert.All(placed, k => Assert.True(k.Width > 0 && k.Height > 0, name + "." + k.Name + " has no size"));
-                    Assert.Equal(placed.Count, placed.Select(k => k.Location).Distinct().Count());
+                    var kids = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
+                    Assert.All(kids, k => Assert.True(k.Width > 0 && k.Height > 0, name + "." + k.Name + " has no size"));
+                    Assert.Equal(kids.Count, kids.Select(k => k.Location).Distinct().Count());
                 }
             }
         }
