@@ -23,6 +23,8 @@ namespace PressureDisk.Tests
             yield return new object[] { "ucLinearization", (Func<Control>)(() => new TalsaVio.ucLinearization()), true };
             yield return new object[] { "PressureDiskInfo", (Func<Control>)(() => new PressureDiskInfo.PressureDiskInfo()), true };
             yield return new object[] { "ucRHTempCalibration", (Func<Control>)(() => new Controls.ucRHTempCalibration()), false };
+            yield return new object[] { "Graph", (Func<Control>)(() => new ZalnoTec.Graph(new string[0], null, DateTime.Now.AddDays(-1), DateTime.Now)), false };
+            yield return new object[] { "MissionCheck", (Func<Control>)(() => new MissionCheck(new PressureDiskDevice(), null, 1, 1, 1, true, 1)), false };
             yield return new object[] { "CYNENIASelector", (Func<Control>)(() => new TempstickManager.Library.CYNENIASelector(
                 new List<RalriLix.RalriLix.REFERENCE>(), -1, new List<RalriLix.RalriLix.INSTRUMENT>(), -1)), true };
         }
