@@ -5,6 +5,8 @@ cd "$(dirname "$0")"
 bash build.sh
 export LD_LIBRARY_PATH="$PWD/stubs/native/out${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all
+# each run starts from the settings defaults: drop what earlier test runs saved
+rm -rf "$HOME/.local/share/Mono development team/PressureDisk.Tests_"*
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cmd=(mono "$runner" tests/PressureDisk.Tests/bin/Release/PressureDisk.Tests.dll -noshadow -parallel none "$@")
 [ -z "${DISPLAY:-}" ] && cmd=(xvfb-run -a "${cmd[@]}")

@@ -11,6 +11,14 @@ namespace PressureDisk.Properties {
             }
         }
 
+        public override void Save() {
+            // Mono writes a value still at its default as empty text, which reads back as "" instead
+            // of the default; giving each value again makes it write its real text.
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+                value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int Language {
