@@ -107,7 +107,7 @@ namespace PressureDisk.Tests
             {
                 form.Controls.Add(mission);
                 form.Show();
-                var helper = new PressureDisk.Controls.RHTempCalibrationHelper(pdd);
+                var helper = new global::PressureDisk.Controls.RHTempCalibrationHelper(pdd);
                 mission.GetType().GetField("RHTCH", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(mission, helper);
                 helper.Show();
                 Field<ListView>(mission, "lvData").Items[7].Selected = true;
