@@ -591,6 +591,7 @@ namespace PressureDisk
             // 
             // tBattery
             // 
+            this.tBattery.Enabled = true;
             this.tBattery.Interval = 1000;
             this.tBattery.Tick += new System.EventHandler(this.tBattery_Tick);
             this.cBattery.CheckedChanged += new System.EventHandler(this.cBattery_CheckedChanged);
