@@ -27,10 +27,11 @@ namespace XMLCertificate
     /// </summary>
     public class XMLCERTIFICATE
     {
-        public string Title, Type, Manufacturer, Executor, ProgramSource, Template, CertificateID;
+        public string Title, Type, Manufacturer, Executor, ProgramSource;
         public DateTime CalibrationDate, CertificateDate;
         public UInt16 Validity;
         public bool First;
+        public string Template, CertificateID;
         public DATALOGGER Datalogger = new DATALOGGER();
         public List<CALIBRATION> Calibrations = new List<CALIBRATION>();
         public PARAMETERS Parameters = new PARAMETERS();
@@ -68,14 +69,16 @@ namespace XMLCertificate
 
                 public class REFERENCE
                 {
-                    public string Type, Brand, Model, Serial, ProbeType, ProbeSerial, ProbeModel, UncertanityUnit;
+                    public string Type, Brand, Model, Serial, ProbeType, ProbeSerial, ProbeModel;
                     public double Uncertanity;
+                    public string UncertanityUnit;
                     public CERTIFICATE Certificate = new CERTIFICATE();
 
                     public class CERTIFICATE
                     {
-                        public string Issuer, Serial, PDF, Id;
+                        public string Issuer;
                         public DateTime Date;
+                        public string Serial, PDF, Id;
                     }
                 }
             }
@@ -83,10 +86,10 @@ namespace XMLCertificate
             public class POINT
             {
                 public const string TYPE_MEASURED = "MEASURED";
+                public bool Include;
                 public ushort Number;
                 public DateTime When;
                 public string Type;
-                public bool Include;
                 public List<CHANNEL> Channels = new List<CHANNEL>();
 
                 public class CHANNEL
