@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Resources;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,6 +14,7 @@ namespace PressureDisk.Tests
     {
         public static IEnumerable<object[]> Windows()
         {
+            yield return new object[] { "UNI_EN_13060_10_2", (Func<Control>)(() => new UNI_EN_13060_10_2(EmptyMission(), true, null)), true };
             yield return new object[] { "Start", (Func<Control>)(() => new Start(60, true, true, true, true)), true };
             yield return new object[] { "PressureDiskStatistics", (Func<Control>)(() => new PressureDiskStatistics.PressureDiskStatistics()), true };
             yield return new object[] { "ucRange", (Func<Control>)(() => new TalsaVio.ucRange()), true };
@@ -35,15 +37,26 @@ namespace PressureDisk.Tests
         [MemberData(nameof(Windows))]
         public void WindowBuildsFromItsResourcesWithControlsLaidOut(string name, Func<Control> create, bool placed)
         {
-            using (Control c = create())
+            using (Control c = create()) if (placed) AssertLaidOut(c);
+        }
+
+        static void AssertLaidOut(Control c)
+        {
+            foreach (Control parent in Flatten(c).Where(p => p is ContainerControl || p is GroupBox || p is Panel))
             {
-                foreach (Control parent in Flatten(c).Where(p => placed && p.Controls.Count > 0))
-                {
-                    var kids = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
-                    Assert.All(kids, k => Assert.True(k.Width > 0 && k.Height > 0, name + "." + k.Name + " has no size"));
-                    Assert.Equal(kids.Count, kids.Select(k => k.Location).Distinct().Count());
-                }
+                var kids = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
+                Assert.All(kids, k => Assert.True(k.Width > 0 && k.Height > 0, k.Name + " has no size"));
+                Assert.Equal(kids.Count, kids.Select(k => k.Location).Distinct().Count());
             }
+        }
+
+        static string EmptyMission()
+        {
+            var d = new PressureDiskDevice(2) { serial = 1, e2romSize = 1024, flashSize = 64 };
+            d.E2ROM = new byte[d.e2romSize];
+            d.coeffsToE2ROM();
+            d.FLASH = Enumerable.Repeat((byte)0xFF, 64).ToArray();
+            return d.Save(Path.GetTempPath());
         }
 
         static IEnumerable<Control> Flatten(Control c)
@@ -52,13 +65,35 @@ namespace PressureDisk.Tests
             foreach (Control k in c.Controls) foreach (Control d in Flatten(k)) yield return d;
         }
 
-        [Fact]
-        public void StringsFollowTheUICulture()
+        // Settings.Language 1 and 2 switch the main window's strings to Russian and Ukrainian;
+        // the window is laid out from its resources. Its closing handler stops the barometer reader
+        // (Load is not run: it would open the online update dialog).
+        [Theory]
+        [InlineData(0, "Click here to link")]
+        [InlineData(1, "Нажмите, чтобы подключить")]
+        [InlineData(2, "Натисніть, щоб підключити")]
+        public void MainWindowStringsFollowTheLanguageSetting(int language, string hint)
         {
-            var rm = new ResourceManager("PressureDisk.Strings", typeof(Start).Assembly);
-            Assert.Equal("LINK", rm.GetString("sLink", CultureInfo.InvariantCulture));
-            Assert.Equal("ПОДКЛЮЧИТЬ", rm.GetString("sLink", new CultureInfo("ru")));
-            Assert.Equal("ПІДКЛЮЧИТИ", rm.GetString("sLink", new CultureInfo("uk")));
+            CultureInfo ui = Thread.CurrentThread.CurrentUICulture;
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Start).Assembly
+                .GetType("PressureDisk.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["Language"] = language;
+            try
+            {
+                using (var main = new global::PressureDisk.PressureDisk(new string[0]))
+                {
+                    var strip = (ToolStrip)main.Controls.Find("tsPressureDisk", true)[0];
+                    Assert.Equal(hint, strip.Items["tsbConnection"].ToolTipText);
+                    AssertLaidOut(main);
+                    typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(main, new object[] { new FormClosingEventArgs(CloseReason.UserClosing, false) });
+                }
+            }
+            finally
+            {
+                settings["Language"] = 0;
+                Thread.CurrentThread.CurrentUICulture = ui;
+            }
         }
 
         // The credits window scrolls its first line down on each timer tick and closes on a click.
