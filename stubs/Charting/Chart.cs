@@ -3,7 +3,8 @@
 // that keeps areas, series, points, titles, legends and strip lines, and paints line series over a
 // DateTime or numeric X axis with primary and secondary Y axes, strip-line bands with their text,
 // doughnut and stacked-column series. A mouse drag in the plot sets CursorX/CursorY selections and
-// raises SelectionRangeChanged in axis values; Axis.ScaleView.Zoom narrows the painted range.
+// raises SelectionRangeChanged in axis values; Axis.ScaleView.Zoom narrows the painted range and a
+// double click resets it.
 // Styling properties (colours, 3D, borders, palettes, shadows) are kept but mostly not drawn.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -322,6 +322,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (a.CursorY.IsUserSelectionEnabled) OnSelectionRangeChanged(new CursorEventArgs(a, a.CursorY.AxisType == AxisType.Secondary ? a.AxisY2 : a.AxisY, a.CursorY.SelectionStart, a.CursorY.SelectionEnd));
         }
 
+        /// <summary>A double click resets the zoom, as the real control's scroll-bar button does.</summary>
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            foreach (ChartArea a in ChartAreas)
+                foreach (Axis axis in new[] { a.AxisX, a.AxisX2, a.AxisY, a.AxisY2 }) axis.ScaleView.ZoomReset();
+        }
+
         protected virtual void OnSelectionRangeChanged(CursorEventArgs e) => SelectionRangeChanged?.Invoke(this, e);
     }
 }
