@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using SolnoRel;
 using Xunit;
@@ -91,6 +92,33 @@ namespace PressureDisk.Tests
         {
             PressureDiskDevice pdd = new PressureDiskDevice(Over(f => new byte[] { 0x02, 0, 1, 0x31, 0, 0, 0, 0, 0xCE }));
             Assert.Equal(PressureDiskDevice.VelvirexMissionFlags.READ_FAILURE, pdd.stopMission());
+        }
+
+        [Fact]
+        public void RS232HDListsOnlyItsCablesAndOpensThemBySerial()
+        {
+            string state = Path.Combine(Path.GetTempPath(), "pdsim-" + Guid.NewGuid() + ".state");
+            Environment.SetEnvironmentVariable("PDSIM_STATE", state);
+            try
+            {
+                Assert.Empty(new deviceRS232HD().listDevices());
+                Environment.SetEnvironmentVariable("PDSIM_CABLE", "HD");
+                using (deviceRS232HD hd = new deviceRS232HD())
+                {
+                    Assert.Equal(new[] { "FTHD0001" }, hd.listDevices());
+                    Assert.True(hd.open(0, 9600));
+                    Assert.Equal("FTHD0001", hd.getSerialNumber());
+                    Assert.True(hd.reopen(100000));
+                    Assert.False(hd.open(1, 9600));
+                    Assert.Null(hd.getSerialNumber());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PDSIM_CABLE", null);
+                Environment.SetEnvironmentVariable("PDSIM_STATE", null);
+                File.Delete(state);
+            }
         }
 
         [Fact]

@@ -37,6 +37,7 @@ namespace SolnoRel
         public override bool open(int device, uint baud)
         {
             string[] cables = listDevices();
+            close();
             serial = null;
             if (device < 0 || device >= cables.Length || !open(cables[device], baud))
                 return false;
