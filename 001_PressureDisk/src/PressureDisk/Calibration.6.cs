@@ -593,7 +593,7 @@ namespace PressureDisk
                         break;
                 // Headers are the reference values times 100, limited to the available columns.
                 for (j = 0; j < System.Math.Min(dgvPressureVsTemperature.Rows[0].Cells.Count - 1,i); j++)
-                    dgvPressureVsTemperature.Rows[0].Cells[1 + j].Value = (ProcessLog.PressureReference[j]*100).ToString();
+                    dgvPressureVsTemperature.Rows[0].Cells[1 + j].Value = ProcessLog.PressureReference[j]*100;
             }
             else
             {
@@ -606,7 +606,7 @@ namespace PressureDisk
                             break;
                 }
                 for (j = 0; j < System.Math.Min(dgvPressureVsTemperature.Rows[0].Cells.Count - 1,i); j++)
-                    dgvPressureVsTemperature.Rows[0].Cells[1 + j].Value = (ProcessLog.HumidtyReference[j]*100).ToString();
+                    dgvPressureVsTemperature.Rows[0].Cells[1 + j].Value = ProcessLog.HumidtyReference[j]*100;
             }
             // j carries over from the fill loop, so only columns without a reference value are set
             // to NaN.
@@ -620,7 +620,7 @@ namespace PressureDisk
             // Column 0 of rows 1 onward takes the leading non-NaN temperature references. The
             // remaining rows are set to NaN.
             for (c = 0; c < System.Math.Min(dgvPressureVsTemperature.Rows.Count - 1, i); c++)
-                dgvPressureVsTemperature.Rows[c + 1].Cells[0].Value = ProcessLog.TemperatureReference[c].ToString();
+                dgvPressureVsTemperature.Rows[c + 1].Cells[0].Value = ProcessLog.TemperatureReference[c];
             while (c < dgvPressureVsTemperature.Rows.Count - 1)
                 dgvPressureVsTemperature.Rows[1 + c++].Cells[0].Value = Double.NaN;
 
