@@ -27,7 +27,7 @@ namespace PressureDisk
             ClientSize = new Size(272, 85);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Setup";
         }
 
