@@ -11,6 +11,14 @@ namespace PressureDisk.Properties {
             }
         }
 
+        public override void Save() {
+            // Mono writes a value still at its default as empty text, which reads back as "" instead
+            // of the default; giving each value again makes it write its real text.
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues)
+                value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int Language {
@@ -99,15 +107,12 @@ namespace PressureDisk.Properties {
             }
         }
 
-        /// <summary>Connection to the lab records database (tables in db/CYNENIA.sql).</summary>
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        /// <summary>Connection to the lab records database (tables in db/CYNENIA.sql); application scope, set in PressureDisk.exe.config.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=3306;Uid=labuser;Pwd=labuser;Database=CYNENIA")]
-        public string CYNENIAConnection {
+        public string CYNENIADatabase {
             get {
-                return ((string)(this["CYNENIAConnection"]));
-            }
-            set {
-                this["CYNENIAConnection"] = value;
+                return ((string)(this["CYNENIADatabase"]));
             }
         }
 
