@@ -99,6 +99,7 @@ namespace PressureDisk.Tests
         {
             string state = Path.Combine(Path.GetTempPath(), "pdsim-" + Guid.NewGuid() + ".state");
             Environment.SetEnvironmentVariable("PDSIM_STATE", state);
+            Environment.SetEnvironmentVariable("PDSIM_CABLE", "");
             try
             {
                 Assert.Empty(new deviceRS232HD().listDevices());
