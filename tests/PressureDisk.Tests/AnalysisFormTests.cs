@@ -44,15 +44,17 @@ namespace PressureDisk.Tests
         [Fact]
         public void FileThatIsNotAMissionOpensWithoutReadings()
         {
-            string text = Path.Combine(Dir(), "notes.dat");
+            string text = Path.Combine(Dir(), "notes.dat"), empty = Path.Combine(Dir(), "empty.dat");
             File.WriteAllText(text, string.Concat(Enumerable.Repeat("not a mission file ", 20)));
-            using (var f = Open(text, true))
-            {
-                Assert.Empty(Field<Chart>(f, "chart1").Series["Series1"].Points);
-                Assert.Empty(Field<ListView>(f, "lvData").Items);
-                Assert.Equal("", Shown(f, "lTAvg"));
-                Assert.Null(f.Strips);
-            }
+            File.WriteAllBytes(empty, new byte[0]);
+            foreach (string file in new[] { text, empty })
+                using (var f = Open(file, true))
+                {
+                    Assert.Empty(Field<Chart>(f, "chart1").Series["Series1"].Points);
+                    Assert.Empty(Field<ListView>(f, "lvData").Items);
+                    Assert.Equal("", Shown(f, "lTAvg"));
+                    Assert.Null(f.Strips);
+                }
         }
 
         [Fact]

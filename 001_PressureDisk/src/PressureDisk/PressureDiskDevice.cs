@@ -2691,8 +2691,12 @@ namespace PressureDisk
     public bool Load(String fn)
     {
       System.IO.Stream S = System.IO.File.OpenRead(fn);
-      if (!LoadHeader(S))
+      // A file shorter than the 62-byte header (an empty one too) is not a mission.
+      if (S.Length < 62 || !LoadHeader(S))
+      {
+        S.Close();
         return false;
+      }
 
       // The file must hold at least e2romSize + flashSize bytes after the header, otherwise the
       // load is rejected.
