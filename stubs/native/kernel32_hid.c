@@ -88,8 +88,8 @@ int WriteFile(void *handle, const unsigned char *buffer, uint32_t size, uint32_t
     } else if (buffer[1] == 0x01) {
         clock_gettime(CLOCK_REALTIME, &now);
         double t = now.tv_sec + now.tv_nsec / 1e9;
-        int16_t celsius10 = (int16_t)lround(10 * (22.0 + 1.5 * sin(t / 600)));
-        int16_t hpa10 = (int16_t)lround(10 * (1013.0 + 8.0 * sin(t / 1800) + 0.3 * sin(t / 40)));
+        int16_t celsius10 = (int16_t)lround(10 * (22.0 + 1.5 * sin(t / 600) + 0.2 * sin(t / 45)));
+        int16_t hpa10 = (int16_t)lround(10 * (1013.0 + 6.0 * sin(t / 1800) + 1.5 * sin(t / 60)));
         report[2] = 1;
         report[3] = celsius10 & 0xFF;
         report[4] = (celsius10 >> 8) & 0xFF;
