@@ -9,5 +9,5 @@ for src in *.c; do
   [ -e "$src" ] || continue
   echo "${src%%[_.]*}"
 done | sort -u | while read -r name; do
-  gcc -shared -fPIC -O2 -Wall -o "out/lib$name.so" $(ls "$name"[_.]*.c) -lm -lpthread
+  gcc -shared -fPIC -O2 -Wall -o "out/lib$name.so" $(ls "$name".c "$name"_*.c 2>/dev/null) -lm -lpthread
 done
