@@ -892,6 +892,7 @@ namespace PressureDisk
                     this.Cursor = Cursors.WaitCursor;
                     AssemblyName name = Assembly.GetExecutingAssembly().GetName();
                     OnlineUpdater = new TelnoNiaUpdate("PressureDisk", new TelnoNiaUpdate.VersionNumber(name.Version.Major, name.Version.Minor, name.Version.Build, name.Version.Revision));
+                    OnlineUpdater.Server = Properties.Settings.Default.UpdateServer;
                     Properties.Settings.Default.LastUpdateCheck = DateTime.Now;
                     Properties.Settings.Default.Save();
                     if (!OnlineUpdater.Check()) OnlineUpdater = null;

@@ -116,6 +116,15 @@ namespace PressureDisk.Properties {
             }
         }
 
+        /// <summary>Address of the online update server (TelnoNiaUpdate); application scope, set in PressureDisk.exe.config.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8735/")]
+        public string UpdateServer {
+            get {
+                return ((string)(this["UpdateServer"]));
+            }
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool CallUpgrade {
