@@ -144,7 +144,7 @@ namespace PressureDisk.Tests
             Assert.Equal(pdd.E2Calibration, saved.Calibrated);
             Linearization humidity = saved.Linearizations.Single(l => l.Channel == 1);
             Assert.Equal(43, humidity.Points.Single().Reference);
-            Assert.Equal(new[] { 10.0, 90.0, 1 }, new[] { humidity.Ranges[0].Minimum, humidity.Ranges[0].Maximum, humidity.Ranges[0].Channel });
+            Assert.Equal(new[] { 10.0, 90.0 }, new[] { humidity.Ranges[0].Minimum, humidity.Ranges[0].Maximum });
             Assert.Equal("%RH", humidity.Ranges[0].Unit.Unit);
 
             using (Corrections corrections = new Corrections())

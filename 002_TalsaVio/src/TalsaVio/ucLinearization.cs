@@ -313,8 +313,7 @@ namespace TalsaVio
             Linearization linearization = (Linearization)this.cbChannel.SelectedItem;
             global::Range addRange = new global::Range();
             Range range = new Range();
-            // The new range takes the channel and unit of the selected linearization.
-            range.Channel = linearization.Channel;
+            // The new range takes the unit of the selected linearization.
             range.Unit = linearization.Unit;
             addRange.Set(range);
             if (addRange.ShowDialog() != DialogResult.OK || (range = addRange.Get()) == null)
