@@ -879,7 +879,7 @@ namespace PressureDisk
 
             UpdateBarometer();
 
-            this.Text = this.ProductVersion;
+            this.Text = Application.ProductVersion; // Mono answers Control.ProductVersion with its own version
 
             // Online updates are checked at most once every 7 days, or at once when Ctrl is held
             // at start. The check time is saved before the check, so a failed check still waits
