@@ -879,7 +879,7 @@ namespace PressureDisk
 
             UpdateBarometer();
 
-            this.Text = this.ProductVersion;
+            this.Text = Application.ProductVersion; // Mono answers Control.ProductVersion with its own version
 
             // Online updates are checked at most once every 7 days, or at once when Ctrl is held
             // at start. The check time is saved before the check, so a failed check still waits
@@ -892,6 +892,7 @@ namespace PressureDisk
                     this.Cursor = Cursors.WaitCursor;
                     AssemblyName name = Assembly.GetExecutingAssembly().GetName();
                     OnlineUpdater = new TelnoNiaUpdate("PressureDisk", new TelnoNiaUpdate.VersionNumber(name.Version.Major, name.Version.Minor, name.Version.Build, name.Version.Revision));
+                    OnlineUpdater.Server = Properties.Settings.Default.UpdateServer;
                     Properties.Settings.Default.LastUpdateCheck = DateTime.Now;
                     Properties.Settings.Default.Save();
                     if (!OnlineUpdater.Check()) OnlineUpdater = null;
