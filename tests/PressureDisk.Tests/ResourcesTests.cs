@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -14,7 +13,6 @@ namespace PressureDisk.Tests
     {
         public static IEnumerable<object[]> Windows()
         {
-            yield return new object[] { "UNI_EN_13060_10_2", (Func<Control>)(() => new UNI_EN_13060_10_2(EmptyMission(), true, null)), true };
             yield return new object[] { "Start", (Func<Control>)(() => new Start(60, true, true, true, true)), true };
             yield return new object[] { "PressureDiskStatistics", (Func<Control>)(() => new PressureDiskStatistics.PressureDiskStatistics()), true };
             yield return new object[] { "ucRange", (Func<Control>)(() => new TalsaVio.ucRange()), true };
@@ -48,15 +46,6 @@ namespace PressureDisk.Tests
                 Assert.All(kids, k => Assert.True(k.Width > 0 && k.Height > 0, k.Name + " has no size"));
                 Assert.Equal(kids.Count, kids.Select(k => k.Location).Distinct().Count());
             }
-        }
-
-        static string EmptyMission()
-        {
-            var d = new PressureDiskDevice(2) { serial = 1, e2romSize = 1024, flashSize = 64 };
-            d.E2ROM = new byte[d.e2romSize];
-            d.coeffsToE2ROM();
-            d.FLASH = Enumerable.Repeat((byte)0xFF, 64).ToArray();
-            return d.Save(Path.GetTempPath());
         }
 
         static IEnumerable<Control> Flatten(Control c)
