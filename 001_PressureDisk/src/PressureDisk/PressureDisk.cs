@@ -962,7 +962,7 @@ namespace PressureDisk
             else
             {
                 if (tsbBarometer.Visible) tsbBarometer.Visible = false;
-                tsbBarometer.Text = "----.-- mBar";
+                tsbBarometer.Text = "-.--- bar";
             }
         }
 

@@ -60,7 +60,7 @@ namespace PressureDisk {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to mBar.
+        ///   Looks up a localized string similar to bar.
         /// </summary>
         internal static string sBar {
             get {
@@ -267,7 +267,7 @@ namespace PressureDisk {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Humidity Sensor uses it&apos;s own internal energy..
+        ///   Looks up a localized string similar to %RH.
         /// </summary>
         internal static string sRH {
             get {
