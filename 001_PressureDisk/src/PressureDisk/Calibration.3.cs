@@ -714,12 +714,10 @@ namespace PressureDisk
                 HCS.Add( (Double)strip.AvgPCount );
             }
 
-            // The log file is written only if TRSB and HRSB were already filled elsewhere. The
-            // "hh" in the name is a 12-hour clock, so morning and evening runs at the same minute
-            // collide.
+            // The log file is written only if TRSB and HRSB were already filled elsewhere.
             if( TRSB != null && HRSB != null && CMSB != null && TMSB != null )
             {
-                using( StreamWriter sw = new StreamWriter( Path.Combine( Directory.GetCurrentDirectory(), PDD.serial.ToString() + "-" + DateTime.Now.ToString( "yyyyMMddhhmm" ) + ".cal.txt" ) ) )
+                using( StreamWriter sw = new StreamWriter( Path.Combine( Directory.GetCurrentDirectory(), PDD.serial.ToString() + "-" + DateTime.Now.ToString( "yyyyMMddHHmm" ) + ".cal.txt" ) ) )
                 {
                     sw.WriteLine( TRSB.ToString() );
                     sw.WriteLine( HRSB.ToString() );

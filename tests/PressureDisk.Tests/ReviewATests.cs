@@ -1,0 +1,47 @@
+using System.Configuration;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PressureDisk.Tests
+{
+    public class ReviewATests
+    {
+        // Setup saves a changed language for the next start and tells that a restart is needed.
+        [Fact]
+        public void SetupSavesTheChosenLanguageAndAsksForARestart()
+        {
+            var settings = (ApplicationSettingsBase)typeof(Setup).Assembly
+                .GetType("PressureDisk.Properties.Settings").GetProperty("Default").GetValue(null);
+            string notice = null;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    notice = string.Concat(f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text;
+                    f.Close();
+                }
+            };
+            try
+            {
+                using (var setup = new Setup())
+                {
+                    ((ComboBox)typeof(Setup).GetField("cbLanguage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(setup)).SelectedIndex = 1;
+                    t.Start();
+                    typeof(Setup).GetMethod("bOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new object[] { null, System.EventArgs.Empty });
+                }
+                Assert.NotNull(notice);
+                settings.Reload();
+                Assert.Equal(1, settings["Language"]);
+            }
+            finally
+            {
+                t.Dispose();
+                settings["Language"] = 0;
+                settings.Save();
+            }
+        }
+    }
+}
