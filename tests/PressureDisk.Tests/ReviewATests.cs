@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +16,7 @@ namespace PressureDisk.Tests
             var settings = (ApplicationSettingsBase)typeof(Setup).Assembly
                 .GetType("PressureDisk.Properties.Settings").GetProperty("Default").GetValue(null);
             string notice = null;
-            var t = new Timer { Interval = 100 };
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
@@ -42,6 +43,28 @@ namespace PressureDisk.Tests
                 settings["Language"] = 0;
                 settings.Save();
             }
+        }
+
+        class StopSignal : PressureDiskProgress
+        {
+            public ManualResetEventSlim stopped = new ManualResetEventSlim();
+            public void showProgressStart(int total) { }
+            public void showProgress(int value) { }
+            public void showProgressStop() { stopped.Set(); }
+            public bool abortRequested() { return false; }
+        }
+
+        // A download that fails (here: no port, so the first packet throws) ends as DNL_ERROR and
+        // stays so after the worker completes, instead of being reported as done.
+        [Fact]
+        public void FailedDownloadEndsAsErrorNotDone()
+        {
+            var pdd = new PressureDiskDevice(new SolnoRel.communication()) { totalAcq = 1, flashSize = 4 };
+            var signal = new StopSignal();
+            pdd.progress = signal;
+            pdd.StartDownload();
+            Assert.True(signal.stopped.Wait(5000));
+            Assert.Equal(PressureDiskDevice.DOWNLOAD_STATUS.DNL_ERROR, pdd.DownloadStatus);
         }
     }
 }
