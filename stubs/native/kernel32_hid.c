@@ -1,6 +1,6 @@
 /* Stand-in for the kernel32 file calls of the Windows HID host (CreateFileW, ReadFile, WriteFile,
  * CloseHandle, CreateEventW), as USBHID.USB_HID and FILEIO.FileIO call them. Behind the one
- * device path that setupapi.c lists sits a simulated USB barometer (VID 0x04D8, PID 0x003F):
+ * device path that setupapi_barometer.c lists sits a simulated USB barometer (VID 0x04D8, PID 0x003F):
  * each output report [0] report ID 0, [1] type (0 ID, 1 VALUES) queues its answer as an input
  * report that ReadFile returns; VALUES carries a temperature and a pressure drifting with time. */
 #include <math.h>
@@ -10,7 +10,7 @@
 #include <string.h>
 #include <time.h>
 
-#define REPORT 65       /* report ID + 64 bytes, as HidP_GetCaps in hid.c reports */
+#define REPORT 65       /* report ID + 64 bytes, as HidP_GetCaps in hid_barometer.c reports */
 #define QUEUE 16
 #define MAGIC 0x48494446
 
