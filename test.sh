@@ -10,11 +10,13 @@ rm -rf "$HOME/.local/share/Mono development team/PressureDisk.Tests_"*
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 cmd=(mono "$runner" tests/PressureDisk.Tests/bin/Release/PressureDisk.Tests.dll -noshadow -parallel none "$@")
 [ -z "${DISPLAY:-}" ] && cmd=(xvfb-run -a "${cmd[@]}")
+log=$(mktemp)
 set +e
-"${cmd[@]}" 2>&1 | tee /tmp/pressuredisk-tests.log
+"${cmd[@]}" 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
 # xunit's summary as the plain closing line: "tests: N passed, N failed"
-sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' /tmp/pressuredisk-tests.log |
+sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$log" |
   awk '{t+=$1; e+=$2; f+=$3; s+=$4} END {printf "tests: %d passed, %d failed, %d skipped\n", t-e-f-s, e+f, s}'
+rm -f "$log"
 exit $rc

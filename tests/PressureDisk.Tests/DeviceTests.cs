@@ -123,6 +123,14 @@ namespace PressureDisk.Tests
         }
 
         [Fact]
+        public void PiraniTemperatureCountsInvertTheCubic()
+        {
+            var cal = new PressureDiskDevice.PiraniCalibration(new byte[256]) { a0 = -40f, a1 = 200f, a2 = 0f, a3 = 0f };
+            ushort counts = cal.ComputeTemperatureCounts(60.0);
+            Assert.InRange(cal.ComputeTemerature(counts), 59.99, 60.01);
+        }
+
+        [Fact]
         public void ProgressClampsToTheBar()
         {
             ToolStripProgressBar bar = new ToolStripProgressBar();

@@ -633,7 +633,8 @@ namespace PressureDisk
       public UInt16 ComputeTemperatureCounts(double t)
       {
         double[] T = new double[] { a0, a1, a2, a3 };
-        return (UInt16)ZalnoTec.PT100Fit.evalPolyInverse(T, t);
+        // The cubic is in counts/65536 (ComputeTemerature), so the root is scaled back to counts.
+        return (UInt16)(ZalnoTec.PT100Fit.evalPolyInverse(T, t) * 65536.0);
       }
 
       // Funzione di correzione della pressione per avere l'equivalente con la temperatuta di riferimento
