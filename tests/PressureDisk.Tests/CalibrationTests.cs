@@ -299,5 +299,49 @@ namespace PressureDisk.Tests
                     Assert.Equal(100 * Math.Pow(1000 / (counts[i] - 5000), 1.5), double.Parse(Text(form, "tbPC" + (i - 1))), 1);
             }
         }
+
+        [Fact]
+        public void DiagnosticResetWritesTheThresholdsAndTheConvertersGoBothWays()
+        {
+            PressureDiskDevice PDD = Device();
+            using (Calibration form = Open(PDD))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // The reset asks first: the confirmation is answered with OK.
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (!(f is Calibration)) f.DialogResult = DialogResult.OK; };
+                Set(form, "tbMinThresholdCelsius", 10); Set(form, "tbMaxThresholdCelsius", 140);
+                timer.Start();
+                Call(form, "bReset_Click", null, EventArgs.Empty);
+                timer.Stop();
+
+                Field<RadioButton>(form, "rC").Checked = true;
+                Set(form, "tbCelsius", 121);
+                Call(form, "bCelsius2Count_Click", null, EventArgs.Empty);
+                Assert.Equal(PDD.celsiusToCounts(121), double.Parse(Text(form, "tbCount")), 2);
+                Call(form, "bCount2Celsius_Click", null, EventArgs.Empty);
+                Assert.Equal(121, float.Parse(Text(form, "tbCelsius")), 1);
+            }
+            DIAGNOSTIC d = Device().getDIAGNOSTIC();
+            Assert.Equal(Math.Round(PDD.celsiusToCounts(10)), d.getMinimumThreshold());
+            Assert.Equal(Math.Round(PDD.celsiusToCounts(140)), d.getMaximumThreshold());
+        }
+
+        [Fact]
+        public void ProductCodesShowTheProductImageAndTheSerialAsQrCode()
+        {
+            string codes = Folder();
+            File.WriteAllText(Path.Combine(codes, "pd.csv"), "TS13PRD,PressureDisk 13,ts13.png\n");
+            using (var image = new System.Drawing.Bitmap(40, 30)) image.Save(Path.Combine(codes, "ts13.png"));
+            using (Calibration form = Open(Device()))
+            {
+                Set(form, "tbProductCodes", codes);
+                Set(form, "tbProductImages", codes);
+                Call(form, "UpdateProductCodes");
+                var item = Field<TempstickManager.ucItem>(form, "ucItemPD");
+                Assert.Equal(new System.Drawing.Size(40, 30), Field<PictureBox>(item, "pbType").Image.Size);
+                var qr = Field<PictureBox>(item, "pbSerial").Image;
+                Assert.Equal(qr.Width, qr.Height);
+            }
+        }
     }
 }
