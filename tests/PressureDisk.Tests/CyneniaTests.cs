@@ -89,5 +89,50 @@ namespace PressureDisk.Tests
             Assert.Single(CYNENIA.getReference(CYNENIA.REFERENCE.TYPE.RH_TEMP), r => r.Serial.StartsWith(tag));
             Assert.Null(CYNENIA.getReference(-1));
         }
+
+        [Fact]
+        public void CalibrationFormTakesThePickedInstrumentAndReloadsItNextTime()
+        {
+            Insert("INSERT INTO INSTRUMENT (ITYPE, IBRAND, IDESCRIPTION, IMODEL, ISERIAL) VALUES ('T', 'Fluke', 'Bath', '9142', @p0)", tag + "A");
+            long picked = Insert("INSERT INTO INSTRUMENT (ITYPE, IBRAND, IDESCRIPTION, IMODEL, ISERIAL) VALUES ('T', 'Fluke', 'Bath', '9143', @p0)", tag + "B");
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            Func<Calibration, string, object> field = (f, name) => typeof(Calibration).GetField(name, flags).GetValue(f);
+            Action<Calibration, string, EventArgs> call = (f, name, e) => typeof(Calibration).GetMethod(name, flags).Invoke(f, new object[] { f, e });
+            var pdd = new PressureDiskDevice((ushort)0x802) { serial = 1500110042, e2romSize = 1024, flashSize = 4096 };
+            pdd.E2ROM = new byte[pdd.e2romSize];
+            pdd.coeffsToE2ROM();
+            using (var form = new Calibration(pdd, null))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                call(form, "Calibration_Load", EventArgs.Empty);
+                // The selector shows with more than one record: the second one is picked.
+                timer.Tick += (s, e) =>
+                {
+                    var selector = Application.OpenForms.OfType<CYNENIASelector>().FirstOrDefault();
+                    if (selector == null) return;
+                    var list = (ListBox)selector.Controls.Find("lbInstrument", true)[0];
+                    list.SelectedItem = list.Items.Cast<CYNENIA.INSTRUMENT>().Single(i => i.Id == picked);
+                    ((Button)selector.Controls.Find("bOk", true)[0]).PerformClick();
+                };
+                timer.Start();
+                call(form, "bCertificateTemperatureInstrument_Click", EventArgs.Empty);
+                timer.Stop();
+                Assert.Equal(tag + "B", ((ucCYNENIAInstrument)field(form, "ucCYNENIATemperatureInstrument")).Get().Serial);
+                Assert.Equal("Fluke Bath 9143 S/N " + tag + "B", ((TextBox)field(form, "tbTemperatureSystem")).Text);
+                call(form, "Calibration_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            try
+            {
+                using (var again = new Calibration(pdd, null))
+                    Assert.Equal(picked, ((CYNENIA.INSTRUMENT)field(again, "CYNENIATemperatureInstrument")).Id);
+            }
+            finally
+            {
+                var settings = (System.Configuration.ApplicationSettingsBase)typeof(Calibration).Assembly.GetType("PressureDisk.Properties.Settings").GetProperty("Default").GetValue(null);
+                settings["CYNENIATemperatureInstrument"] = -1;
+                settings["TemperatureSystem"] = "";
+                settings.Save();
+            }
+        }
     }
 }
