@@ -343,5 +343,52 @@ namespace PressureDisk.Tests
                 Assert.Equal(qr.Width, qr.Height);
             }
         }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        /// <summary>Runs a handler, answering the file dialogs it opens with the given paths in turn.</summary>
+        private static void Files(Action handler, params string[] paths)
+        {
+            int next = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (dialog == null || next == paths.Length) return;
+                    All(dialog).Last(c => c.GetType() == typeof(ComboBox)).Text = paths[next++];
+                    ((Button)All(dialog).First(c => c is Button && c.Text == "Open")).PerformClick();
+                };
+                timer.Start();
+                handler();
+            }
+        }
+
+        [Fact]
+        public void TemperatureFromFileTakesTheMissionCountsAtTheReferenceTimes()
+        {
+            string dir = Folder(), txt = Path.Combine(dir, "reference.txt");
+            var start = new DateTime(2026, 12, 13, 10, 0, 0);
+            var mission = new PressureDiskDevice((ushort)0x802) { serial = 1234567, e2romSize = 1024, flashSize = 4 * 600 + 64 };
+            mission.E2ROM = new byte[mission.e2romSize];
+            mission.coeffsToE2ROM();
+            mission.FLASH = Enumerable.Repeat((byte)0xFF, (int)mission.flashSize).ToArray();
+            for (int i = 0; i < 600; i++)
+            {
+                BitConverter.GetBytes((ushort)(30000 + i)).CopyTo(mission.FLASH, i * 4);
+                BitConverter.GetBytes((ushort)20000).CopyTo(mission.FLASH, i * 4 + 2);
+            }
+            mission.Mission.epoch = start;
+            mission.Mission.period = 1;
+            string dat = mission.Save(dir);
+            Func<int, string> at = t => start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
+            File.WriteAllLines(txt, new[] { at(100) + ";121.5", at(400) + ";134.25" });
+            using (Calibration form = Open(Device()))
+            {
+                Files(() => Call(form, "bCFile_Click", null, EventArgs.Empty), txt, dat);
+                Assert.Equal(new[] { "121.500", "134.250", "" }, new[] { "tbTR0", "tbTR1", "tbTR2" }.Select(b => Text(form, b)));
+                Assert.Equal(new[] { "30100", "30400" }, new[] { "tbCC0", "tbCC1" }.Select(b => Text(form, b)));
+            }
+        }
     }
 }
