@@ -301,7 +301,7 @@ namespace PressureDisk.Tests
         }
 
         [Fact]
-        public void DiagnosticResetWritesTheThresholdsAndTheConvertersGoBothWays()
+        public void DiagnosticsResetThresholdsConvertAndPollTheBattery()
         {
             PressureDiskDevice PDD = Device();
             using (Calibration form = Open(PDD))
@@ -320,6 +320,12 @@ namespace PressureDisk.Tests
                 Assert.Equal(PDD.celsiusToCounts(121), double.Parse(Text(form, "tbCount")), 2);
                 Call(form, "bCount2Celsius_Click", null, EventArgs.Empty);
                 Assert.Equal(121, float.Parse(Text(form, "tbCelsius")), 1);
+
+                // Battery polling: the first reading is both minimum and maximum.
+                Field<CheckBox>(form, "cBattery").Checked = true;
+                Call(form, "tBattery_Tick", null, EventArgs.Empty);
+                Assert.Equal(PDD.BatteryLevel.ToString("#0.000"), Field<Label>(form, "lBattery").Text);
+                Assert.Equal(new[] { Field<Label>(form, "lBattery").Text, "0.000" }, new[] { Field<Label>(form, "lVMin").Text, Field<Label>(form, "lVMaxMin").Text });
             }
             DIAGNOSTIC d = Device().getDIAGNOSTIC();
             Assert.Equal(Math.Round(PDD.celsiusToCounts(10)), d.getMinimumThreshold());
