@@ -282,7 +282,7 @@ namespace PressureDisk.Tests
             // first point lies below the reference count 5000 and has no logarithm.
             double[] counts = { 4000, 5100, 5300, 5700, 6500, 8000, 11000, 17000 };
             var data = new CalibrationData();
-            using (Calibration form = Open(Device()))
+            using (Calibration form = Open(Device("pirani")))
             {
                 Set(form, "tbRefTemp", 30000); Set(form, "tbRefPres", 5000); Set(form, "tbCoverDeg", 1000);
                 for (int i = 0; i < counts.Length; i++)
@@ -297,6 +297,11 @@ namespace PressureDisk.Tests
                 Assert.Equal(2.0, double.Parse(Text(form, "tbP0")), 1);
                 for (int i = 1; i < counts.Length; i++)
                     Assert.Equal(100 * Math.Pow(1000 / (counts[i] - 5000), 1.5), double.Parse(Text(form, "tbPC" + (i - 1))), 1);
+
+                // The written coefficients are read back from the logger.
+                Call(form, "bPirWriteCalib_Click", null, EventArgs.Empty);
+                var written = Device("pirani").piraniCalibration;
+                Assert.Equal(new[] { float.Parse(Text(form, "tbP0")), 5000f }, new[] { written.p0, written.Pirani_20deg });
             }
         }
 
