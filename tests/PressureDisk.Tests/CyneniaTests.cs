@@ -134,5 +134,23 @@ namespace PressureDisk.Tests
                 settings.Save();
             }
         }
+
+        [Fact]
+        public void ChosenRecordsGoIntoTheSavedCertificate()
+        {
+            long reference = Reference("T", tag + "R", DateTime.Today.AddYears(1));
+            long instrument = Insert("INSERT INTO INSTRUMENT (ITYPE, IBRAND, IDESCRIPTION, IMODEL, ISERIAL) VALUES ('T', 'Fluke', 'Bath', '9142', @p0)", tag + "I");
+            long op = Insert("INSERT INTO OPERATOR (OTAG, ONAME) VALUES (@p0, 'Mario Rossi')", tag);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "CyneniaTests", tag);
+            System.IO.Directory.CreateDirectory(dir);
+            var pdc = new PressureDiskCertificate(1500110042);
+            pdc.PressurePoints.Add(new PressureDiskCertificate.PressurePoint(121, 100000, 30000));
+            pdc.Save(true, dir, dir, "TS13PRD", "PressureDisk 13", false, "", null,
+                CYNENIA.getInstrument(instrument), CYNENIA.getReference(reference), null, null, CYNENIA.getOperator(op));
+            string certificate = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "PD")).Single());
+            Assert.Contains("<Serial>" + tag + "I</Serial>", certificate);
+            Assert.Contains("<Serial>LAT 123</Serial>", certificate);
+            Assert.Contains("<Name>Mario Rossi</Name>", certificate);
+        }
     }
 }
