@@ -282,7 +282,7 @@ namespace PressureDisk.Tests
             // first point lies below the reference count 5000 and has no logarithm.
             double[] counts = { 4000, 5100, 5300, 5700, 6500, 8000, 11000, 17000 };
             var data = new CalibrationData();
-            using (Calibration form = Open(Device()))
+            using (Calibration form = Open(Device("pirani")))
             {
                 Set(form, "tbRefTemp", 30000); Set(form, "tbRefPres", 5000); Set(form, "tbCoverDeg", 1000);
                 for (int i = 0; i < counts.Length; i++)
@@ -297,6 +297,108 @@ namespace PressureDisk.Tests
                 Assert.Equal(2.0, double.Parse(Text(form, "tbP0")), 1);
                 for (int i = 1; i < counts.Length; i++)
                     Assert.Equal(100 * Math.Pow(1000 / (counts[i] - 5000), 1.5), double.Parse(Text(form, "tbPC" + (i - 1))), 1);
+
+                // The written coefficients are read back from the logger.
+                Call(form, "bPirWriteCalib_Click", null, EventArgs.Empty);
+                var written = Device("pirani").piraniCalibration;
+                Assert.Equal(new[] { float.Parse(Text(form, "tbP0")), 5000f }, new[] { written.p0, written.Pirani_20deg });
+            }
+        }
+
+        [Fact]
+        public void DiagnosticsResetThresholdsConvertAndPollTheBattery()
+        {
+            PressureDiskDevice PDD = Device();
+            using (Calibration form = Open(PDD))
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // The reset asks first: the confirmation is answered with OK.
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (!(f is Calibration)) f.DialogResult = DialogResult.OK; };
+                Set(form, "tbMinThresholdCelsius", 10); Set(form, "tbMaxThresholdCelsius", 140);
+                timer.Start();
+                Call(form, "bReset_Click", null, EventArgs.Empty);
+                timer.Stop();
+
+                Field<RadioButton>(form, "rC").Checked = true;
+                Set(form, "tbCelsius", 121);
+                Call(form, "bCelsius2Count_Click", null, EventArgs.Empty);
+                Assert.Equal(PDD.celsiusToCounts(121), double.Parse(Text(form, "tbCount")), 2);
+                Call(form, "bCount2Celsius_Click", null, EventArgs.Empty);
+                Assert.Equal(121, float.Parse(Text(form, "tbCelsius")), 1);
+
+                // Battery polling: the first reading is both minimum and maximum.
+                Field<CheckBox>(form, "cBattery").Checked = true;
+                Call(form, "tBattery_Tick", null, EventArgs.Empty);
+                Assert.Equal(PDD.BatteryLevel.ToString("#0.000"), Field<Label>(form, "lBattery").Text);
+                Assert.Equal(new[] { Field<Label>(form, "lBattery").Text, "0.000" }, new[] { Field<Label>(form, "lVMin").Text, Field<Label>(form, "lVMaxMin").Text });
+            }
+            DIAGNOSTIC d = Device().getDIAGNOSTIC();
+            Assert.Equal(Math.Round(PDD.celsiusToCounts(10)), d.getMinimumThreshold());
+            Assert.Equal(Math.Round(PDD.celsiusToCounts(140)), d.getMaximumThreshold());
+        }
+
+        [Fact]
+        public void ProductCodesShowTheProductImageAndTheSerialAsQrCode()
+        {
+            string codes = Folder();
+            File.WriteAllText(Path.Combine(codes, "pd.csv"), "TS13PRD,PressureDisk 13,ts13.png\n");
+            using (var image = new System.Drawing.Bitmap(40, 30)) image.Save(Path.Combine(codes, "ts13.png"));
+            using (Calibration form = Open(Device()))
+            {
+                Set(form, "tbProductCodes", codes);
+                Set(form, "tbProductImages", codes);
+                Call(form, "UpdateProductCodes");
+                var item = Field<TempstickManager.ucItem>(form, "ucItemPD");
+                Assert.Equal(new System.Drawing.Size(40, 30), Field<PictureBox>(item, "pbType").Image.Size);
+                var qr = Field<PictureBox>(item, "pbSerial").Image;
+                Assert.Equal(qr.Width, qr.Height);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
+
+        /// <summary>Runs a handler, answering the file dialogs it opens with the given paths in turn.</summary>
+        private static void Files(Action handler, params string[] paths)
+        {
+            int next = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                    if (dialog == null || next == paths.Length) return;
+                    All(dialog).Last(c => c.GetType() == typeof(ComboBox)).Text = paths[next++];
+                    ((Button)All(dialog).First(c => c is Button && c.Text == "Open")).PerformClick();
+                };
+                timer.Start();
+                handler();
+            }
+        }
+
+        [Fact]
+        public void TemperatureFromFileTakesTheMissionCountsAtTheReferenceTimes()
+        {
+            string dir = Folder(), txt = Path.Combine(dir, "reference.txt");
+            var start = new DateTime(2026, 12, 13, 10, 0, 0);
+            var mission = new PressureDiskDevice((ushort)0x802) { serial = 1234567, e2romSize = 1024, flashSize = 4 * 600 + 64 };
+            mission.E2ROM = new byte[mission.e2romSize];
+            mission.coeffsToE2ROM();
+            mission.FLASH = Enumerable.Repeat((byte)0xFF, (int)mission.flashSize).ToArray();
+            for (int i = 0; i < 600; i++)
+            {
+                BitConverter.GetBytes((ushort)(30000 + i)).CopyTo(mission.FLASH, i * 4);
+                BitConverter.GetBytes((ushort)20000).CopyTo(mission.FLASH, i * 4 + 2);
+            }
+            mission.Mission.epoch = start;
+            mission.Mission.period = 1;
+            string dat = mission.Save(dir);
+            Func<int, string> at = t => start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
+            File.WriteAllLines(txt, new[] { at(100) + ";121.5", at(400) + ";134.25" });
+            using (Calibration form = Open(Device()))
+            {
+                Files(() => Call(form, "bCFile_Click", null, EventArgs.Empty), txt, dat);
+                Assert.Equal(new[] { "121.500", "134.250", "" }, new[] { "tbTR0", "tbTR1", "tbTR2" }.Select(b => Text(form, b)));
+                Assert.Equal(new[] { "30100", "30400" }, new[] { "tbCC0", "tbCC1" }.Select(b => Text(form, b)));
             }
         }
     }
