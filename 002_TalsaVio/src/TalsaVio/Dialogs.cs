@@ -19,16 +19,9 @@ namespace TalsaVio
             this.InitializeComponent(text);
         }//OkCancelDialog()
 
-        /// <summary>False keeps the dialog open on OK, showing the control's error marks.</summary>
-        protected virtual bool Check()
-        {
-            return true;
-        }//Check()
-
         private void bOk_Click(object sender, System.EventArgs e)
         {
-            if (this.Check())
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }//bOk_Click()
 
         #region Windows Form Designer generated code
@@ -99,11 +92,6 @@ internal class Point : TalsaVio.OkCancelDialog
         ((TalsaVio.ucPoint)this.control).Set(point, unit);
     }//Set( point, unit )
 
-    protected override bool Check()
-    {
-        return this.Get() != null;
-    }//Check()
-
     /// <summary>Null when the value or the reference does not parse.</summary>
     public TalsaVio.TalsaVio.Point Get()
     {
@@ -120,11 +108,6 @@ internal class Range : TalsaVio.OkCancelDialog
     {
         ((TalsaVio.ucRange)this.control).Set(range);
     }//Set( range )
-
-    protected override bool Check()
-    {
-        return this.Get() != null;
-    }//Check()
 
     /// <summary>Null when a bound does not parse or the minimum is above the maximum.</summary>
     public TalsaVio.TalsaVio.Range Get()
