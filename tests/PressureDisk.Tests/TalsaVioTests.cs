@@ -145,7 +145,10 @@ namespace PressureDisk.Tests
             Linearization humidity = saved.Linearizations.Single(l => l.Channel == 1);
             Assert.Equal(43, humidity.Points.Single().Reference);
             Assert.Equal(new[] { 10.0, 90.0 }, new[] { humidity.Ranges[0].Minimum, humidity.Ranges[0].Maximum });
-            Assert.Equal("%RH", humidity.Ranges[0].Unit.Unit);
+            // A range added in the editor carries channel 0's unit and gates on channel 0's value.
+            Assert.Equal(new object[] { 0, "°C" }, new object[] { humidity.Ranges[0].Channel, humidity.Ranges[0].Unit.Unit });
+            Assert.Equal(43, saved.Calibrate(new[] { 50.0, 40.0 }, 1));
+            Assert.Equal(40, saved.Calibrate(new[] { 95.0, 40.0 }, 1));
 
             using (Corrections corrections = new Corrections())
             {

@@ -313,8 +313,8 @@ namespace TalsaVio
             Linearization linearization = (Linearization)this.cbChannel.SelectedItem;
             global::Range addRange = new global::Range();
             Range range = new Range();
-            // The new range takes the unit of the selected linearization.
-            range.Unit = linearization.Unit;
+            // The new range's unit is taken from the first linearization in the list.
+            range.Unit = linearizations[0].Unit;
             addRange.Set(range);
             if (addRange.ShowDialog() != DialogResult.OK || (range = addRange.Get()) == null)
                 return;
