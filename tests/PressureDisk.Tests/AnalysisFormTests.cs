@@ -11,7 +11,7 @@ namespace PressureDisk.Tests
     /// <summary>The analysis form UNI_EN_13060_10_2 opened on missions made by PressureDiskDevice.Save.</summary>
     public partial class AnalysisTests
     {
-        static UNI_EN_13060_10_2 Open(string file, bool calibrationMode)
+        internal static UNI_EN_13060_10_2 Open(string file, bool calibrationMode)
         {
             var f = new UNI_EN_13060_10_2(file, calibrationMode, null);
             f.Show();

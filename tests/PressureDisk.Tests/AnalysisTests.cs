@@ -15,7 +15,7 @@ namespace PressureDisk.Tests
     {
         static readonly DateTime Start = new DateTime(2024, 3, 5, 14, 0, 0);
 
-        static string Dir()
+        internal static string Dir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "AnalysisTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -27,7 +27,7 @@ namespace PressureDisk.Tests
         /// logger (model 2) uses decimal counts, so reading i is 20 + i/10 °C; the humidity logger
         /// (model 3) gets rising raw counts.
         /// </summary>
-        static string MakeDat(string dir, ushort model, int n = 600, ushort flags = 0)
+        internal static string MakeDat(string dir, ushort model, int n = 600, ushort flags = 0)
         {
             var d = new PressureDiskDevice(model) { serial = 1234567, e2romSize = 1024, flashSize = (uint)(n * 4 + 64) };
             d.E2ROM = new byte[d.e2romSize];

@@ -27,10 +27,12 @@ namespace PressureDisk.Tests
             yield return new object[] { "MissionCheck", (Func<Control>)(() => new MissionCheck(new PressureDiskDevice(), null, 1, 1, 1, true, 1)), false };
             yield return new object[] { "CYNENIASelector", (Func<Control>)(() => new TempstickManager.Library.CYNENIASelector(
                 new List<RalriLix.RalriLix.REFERENCE>(), -1, new List<RalriLix.RalriLix.INSTRUMENT>(), -1)), true };
+            yield return new object[] { "UNI_EN_13060_10_2", (Func<Control>)(() => AnalysisTests.Open(AnalysisTests.MakeDat(AnalysisTests.Dir(), 0x802), false)), true };
         }
 
         // Each window builds from its resources and lays its controls out: every control has a
-        // size, and no two siblings share a place (where the resources give the places).
+        // size, no two siblings share a place, and each lies within its parent's client area (where
+        // the resources give the places).
         [Theory]
         [MemberData(nameof(Windows))]
         public void WindowBuildsFromItsResourcesWithControlsLaidOut(string name, Func<Control> create, bool placed)
@@ -45,6 +47,8 @@ namespace PressureDisk.Tests
                 var kids = parent.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.None).ToList();
                 Assert.All(kids, k => Assert.True(k.Width > 0 && k.Height > 0, k.Name + " has no size"));
                 Assert.Equal(kids.Count, kids.Select(k => k.Location).Distinct().Count());
+                // Mono's ErrorProvider shows its icon as a child beside the box it marks, past the edge.
+                Assert.All(kids.Where(k => k.GetType().DeclaringType != typeof(ErrorProvider)), k => Assert.True(parent.ClientRectangle.Contains(k.Bounds), k.Name + " " + k.Bounds + " lies outside " + parent.Name + " " + parent.ClientRectangle));
             }
         }
 
