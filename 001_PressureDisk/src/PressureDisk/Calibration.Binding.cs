@@ -263,8 +263,8 @@ namespace PressureDisk
                     // otherwise.
                     string FileNameXE2 = PDD.serial.ToString("0000000000") + "_" + DateTime.Now.Year.ToString() + "_" + DateTime.Now.Month.ToString("00") + "_" + DateTime.Now.Day.ToString("00") + "_" + DateTime.Now.Hour.ToString("00") + "_" + DateTime.Now.Minute.ToString("00") + "." + ExtXE2;
                     FileNameXE2 = Path.Combine(tbCertificateFolder.Text, FileNameXE2);
-                    // A failed backup is swallowed, so the success message still appears even when
-                    // no file was created.
+                    // A failed backup is reported, and the success message still follows, as the
+                    // device was written.
                     try
                     {
                         using (Stream s = new FileStream(FileNameXE2, FileMode.Create))
@@ -274,7 +274,7 @@ namespace PressureDisk
                     }
                     catch (Exception ex)
                     {
-
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
                     this.Cursor = Cursors.Default;
@@ -284,6 +284,8 @@ namespace PressureDisk
                 {
                     epError.SetIconAlignment(bWrite, ErrorIconAlignment.MiddleLeft);
                     epError.SetError(bWrite, ex.Message);
+                    this.Cursor = Cursors.Default;
+                    return;
                 }
                 this.Cursor = Cursors.Default;
 
@@ -356,7 +358,7 @@ namespace PressureDisk
                         // HYTCount2RH takes the temperature in kelvin. That temperature is the
                         // corrected temperature from the same stats entry.
                         pp.Calibrated = PDD.HYTCount2RH((UInt16)(stats[(f * y) + i].AvgPCount), (float)(PDD.HYTCount2Celsius((UInt16)(stats[(f * y) + i].AvgTCount), false) + 273.15), false);
-                        pp.Measured = PDD.HYTCount2RH((UInt16)(stats[(f * y) + i].AvgPCount), (float)(PDD.HYTCount2Celsius((UInt16)(stats[(f * y) + i].AvgTCount), false) + 273.15), false);
+                        pp.Measured = PDD.HYTCount2RH((UInt16)(stats[(f * y) + i].AvgPCount), (float)(PDD.HYTCount2Celsius((UInt16)(stats[(f * y) + i].AvgTCount), false) + 273.15), true);
                         pp.Counts = (UInt16)stats[(f * y) + i].AvgPCount;
                         pp.When = stats[(f * y) + i].FirstOn.AddSeconds((stats[(f * y) + i].LastOn - stats[(f * y) + i].FirstOn).TotalSeconds / 2);
                         // Error is the device value minus the reference, so a positive value means
@@ -387,9 +389,16 @@ namespace PressureDisk
                 #endregion
 
                 #region Barometer
-                // This parse has no handler, so non-numeric text throws here, after the device has
-                // already been written.
-                PDC.PressureUncertainty = Double.Parse(tbHumidityUncertanity.Text);
+                try
+                {
+                    // An unparsable uncertainty leaves the previous PressureUncertainty in
+                    // place.
+                    PDC.PressureUncertainty = Double.Parse(tbHumidityUncertanity.Text);
+                }
+                catch (Exception ex)
+                {
+
+                }
                 if (PDC.PressureSystem.Length == 0) PDC.PressureSystem = tbHumiditySystem.Text;
                 if (PDC.PressureReference.Length == 0) PDC.PressureReference = tbHumidityReference.Text;
                 if (PDC.PressureSIT.Length == 0) PDC.PressureSIT = tbHumiditySIT.Text;
@@ -495,7 +504,7 @@ namespace PressureDisk
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -542,7 +551,7 @@ namespace PressureDisk
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
