@@ -92,7 +92,10 @@ namespace PressureDisk
             {
                 return false;
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             return true; 
         }
@@ -154,7 +157,10 @@ namespace PressureDisk
             {
                 return false;
             }
-            sr.Close();
+            finally
+            {
+                sr.Close();
+            }
 
             return true;
         }
