@@ -1282,14 +1282,14 @@ namespace PressureDisk
                             SolnoRel.device temp = new SolnoRel.deviceUSB();
                             String[] list = temp.listDevices();
                             // Every USB entry whose name starts with SDI or RCI is opened. When
-                            // several match, the last one opened stays as CommunicationDevice. The
-                            // result of open is not checked here.
+                            // several match, the last one opened stays as CommunicationDevice. Only
+                            // an entry that opens successfully is kept.
                             for (int i = 0; i < list.Length; i++)
                             {
                                 if (list[i].StartsWith("SDI") || list[i].StartsWith("RCI"))
                                 {
-                                    CommunicationDevice = new SolnoRel.deviceUSB();
-                                    CommunicationDevice.open(i, 9600);
+                                    SolnoRel.device candidate = new SolnoRel.deviceUSB();
+                                    if (candidate.open(i, 9600)) CommunicationDevice = candidate;
                                 }
                             }
                         }
