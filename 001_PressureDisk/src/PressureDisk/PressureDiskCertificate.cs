@@ -337,9 +337,10 @@ namespace PressureDisk
                 }
             }
             catch (Exception ex) {
-                // A failed record save is only written to the console, and the certificate export
-                // still goes ahead.
+                // A failed record save is written to the console and shown to the user, and the
+                // certificate export still goes ahead.
                 Console.WriteLine(ex.Message);
+                MessageBox.Show("WARNING CALIBRATION RECORD SAVE ERROR! " + ex.Message, "WARNING!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             if (PressurePoints == null) return;
