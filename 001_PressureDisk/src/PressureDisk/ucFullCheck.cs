@@ -64,6 +64,9 @@ namespace PressureDisk
 
             // Start from the first logged reading
             PressureDiskLog dr = pdd.getLoggedReading(0);
+            // No logged readings => EXIT!
+            if (dr == null)
+                return;
             DateTime from = dr.When.AddSeconds(0);
             DateTime to = DateTime.MinValue;
 
