@@ -175,17 +175,18 @@ namespace PressureDiskMissionControl
                     xls.FreezePanes(new FlexCel.Core.TCellAddress("A2"));
 
                     xls.Save(sfd.FileName);
-                }
 
-                finally
-                {
-                    // The finally block also runs when saving throws, so the "saved to" message
-                    // then still appears even though the file was not written, and the exception
-                    // is then raised.
                     Cursor = Cursors.Default;
 
                     System.Windows.Forms.MessageBox.Show(locRM.GetString("sSavedTo") + sfd.FileName,
                         locRM.GetString("sInformation"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                }
+                catch (Exception ex)
+                {
+                    Cursor = Cursors.Default;
+
+                    System.Windows.Forms.MessageBox.Show(ex.Message,
+                        string.Empty, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
         }
