@@ -294,6 +294,10 @@ namespace Simplex
                 minimum[i] = myPoint[i - 1];
 
             comparisonResistor = minimum[comparisonResistorIdx];
+            ntcA = minimum[ntcAidx];
+            ntcB = minimum[ntcBidx];
+            ntcC = minimum[ntcCidx];
+            ntcD = minimum[ntcDidx];
             // Saves the fit as the new standard coefficients, so later inverses and the next
             // findBestFit start from it.
             ntcAstd = minimum[ntcAidx];
