@@ -38,6 +38,7 @@ namespace TempstickManager {
         TYPE_MODE TypeMode             = TYPE_MODE.BARCODE;
         string ProductImageFolder = string.Empty;
         List<ProductCode> type = null;
+        bool heightHalved = false;
 
         private PictureBox pbType;
         private GroupBox gbSerial;
@@ -74,6 +75,7 @@ namespace TempstickManager {
             this.ProductImageFolder = ProductImageFolder;
             this.TypeMode           = TypeMode;
             cbType.Items.Clear();
+            cbType.Enabled = true;
             if (type != null) cbType.Items.AddRange(type.ToArray());
             UpdateControl();
         }
@@ -92,7 +94,10 @@ namespace TempstickManager {
 
             switch (TypeMode) {
                 case TYPE_MODE.NONE:
-                    Height /= 2;
+                    if (!heightHalved) {
+                        Height /= 2;
+                        heightHalved = true;
+                    }
                     break;
 
                 case TYPE_MODE.BARCODE:
