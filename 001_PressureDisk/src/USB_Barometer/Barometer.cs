@@ -122,6 +122,7 @@ namespace USB_Barometer
         private IntPtr unManagedBuffer = IntPtr.Zero; // Pointer to an unmanaged buffer
         private IntPtr unManagedOverlapped = IntPtr.Zero; // Pointer to an unmanaged Overlapped structure
         private HIDP_CAPS caps = null;
+        private IntPtr readEvent = IntPtr.Zero; // Event handle reused by every overlapped read
 
 
         /// <summary>
@@ -263,6 +264,8 @@ namespace USB_Barometer
                     if(inputReportBuffer != null) {
                         messageIn = new byte[inputReportBuffer.Length];
                         for(int n = 0; n < messageIn.Length;n++) messageIn[n] = inputReportBuffer[n];
+                        Marshal.FreeHGlobal(unManagedOverlapped);
+                        Marshal.FreeHGlobal(unManagedBuffer);
                     }
                     else
                     {
@@ -280,7 +283,8 @@ namespace USB_Barometer
 
                     Array.Resize<byte>(ref inputReportBuffer, (int)caps.InputReportByteLength);
 
-                    IntPtr MyEvent = FileIO.CreateEvent(IntPtr.Zero, false, false, String.Empty);
+                    if (readEvent == IntPtr.Zero) readEvent = FileIO.CreateEvent(IntPtr.Zero, false, false, String.Empty);
+                    IntPtr MyEvent = readEvent;
 
                     NativeOverlapped MyOverlapped = new NativeOverlapped();
                     MyOverlapped.OffsetLow = 0;
@@ -288,8 +292,8 @@ namespace USB_Barometer
                     MyOverlapped.EventHandle = MyEvent;
 
 
-                    // Fresh unmanaged buffers are allocated for each read; the reader frees them
-                    // only on error.
+                    // Fresh unmanaged buffers are allocated for each read; serve frees them once the
+                    // report is copied, and the reader frees them on error.
                     unManagedBuffer = Marshal.AllocHGlobal(inputReportBuffer.Length); // Store the address of the Unmanaged InputReportBuffer
                     unManagedOverlapped = Marshal.AllocHGlobal(Marshal.SizeOf(MyOverlapped)); // Store the address of the Unmanaged Overlapped structure
                     Marshal.StructureToPtr(MyOverlapped, unManagedOverlapped, false); // Copy the Overlapped structure to unmanaged memory.
