@@ -390,14 +390,15 @@ namespace ZalnoTec
                     if (!(row["OID"] is DBNull)) Id = (int)row["OID"];
                     if (!(row["OTAG"] is DBNull)) Tag=(string)row["OTAG"];
                     if (!(row["ONAME"] is DBNull)) Name=(string)row["ONAME"];
-                    // The image is built from a stream that the using block then disposes; a bad
+                    // The image is copied out of a stream that the using block then disposes; a bad
                     // blob stops parsing here, leaving Signature null.
                     if (!(row["OSIGNATURE"] is DBNull))
                     {
                         byte[] signature = (byte[])row["OSIGNATURE"];
                         using (MemoryStream ms = new MemoryStream(signature))
+                        using (System.Drawing.Image image = System.Drawing.Image.FromStream(ms))
                         {
-                            Signature = System.Drawing.Image.FromStream(ms);
+                            Signature = new Bitmap(image);
                         }
                     }
                 }
