@@ -137,7 +137,7 @@ namespace ZalnoTec
                             PDLL.Add(log);
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { MessageBox.Show(ex.Message); }
                 }
                 // Readings from several files are sorted so the chart and GetStat see them in time
                 // order.
@@ -147,8 +147,11 @@ namespace ZalnoTec
                     this.cGraph.Series[2].Points.AddXY(log.When.ToOADate(), log.P);
                     this.cGraph.Series[3].Points.AddXY(log.When.ToOADate(), log.T);
                 }
-                cGraph.Series[2].LegendText = pdd.serial.ToString() + " RH%";
-                cGraph.Series[3].LegendText = pdd.serial.ToString() + " °C";
+                if (pdd != null)
+                {
+                    cGraph.Series[2].LegendText = pdd.serial.ToString() + " RH%";
+                    cGraph.Series[3].LegendText = pdd.serial.ToString() + " °C";
+                }
                 // pdd is cleared so the rest of the form takes the file path: Recalc uses PDLL,
                 // and setDelta and getStats treat the session as having no device.
                 pdd = null;
@@ -266,6 +269,7 @@ namespace ZalnoTec
         private void TableUpdate()
         {
             lvPoint.Items.Clear();
+            if (flatPoints == null) return;
 
             foreach (FlatSearch.Delta rd in flatPoints)
             {
@@ -277,8 +281,8 @@ namespace ZalnoTec
 
                 // Logger average minus reference average, so a positive delta means the logger
                 // reads high.
-                double deltaP = rd.pressureDiskStat.AvgP - rd.measurePoint.value;
-                double deltaT = rd.pressureDiskStat.AvgT - rd.measurePoint.value2;
+                double deltaP = rd.pressureDiskStat != null ? rd.pressureDiskStat.AvgP - rd.measurePoint.value : double.NaN;
+                double deltaT = rd.pressureDiskStat != null ? rd.pressureDiskStat.AvgT - rd.measurePoint.value2 : double.NaN;
 
                 lvi.SubItems.Add((deltaP).ToString("##0.00"));
                 lvi.SubItems.Add(rd.measurePoint.value2.ToString("#.0"));
@@ -695,7 +699,8 @@ namespace ZalnoTec
 
             double range = 5;
             range = range / 2;
-            PressureDiskStat pdStat = pdd.GetStat(posXDT.AddMinutes(-range), posXDT.AddMinutes(range));
+            PressureDiskStat pdStat = pdd != null ? pdd.GetStat(posXDT.AddMinutes(-range), posXDT.AddMinutes(range))
+                : (PDLL != null ? PressureDiskDevice.GetStat(PDLL, posXDT.AddMinutes(-range), posXDT.AddMinutes(range)) : null);
             if (pdStat == null) return;
 
             double c = double.NaN;
@@ -854,9 +859,11 @@ namespace ZalnoTec
                         }
                         else
                         {
-                            // A spread at or above valueRange shrinks the window from the left,
-                            // but never past last, so a single point always forms a window.
+                            // A spread at or above valueRange shrinks the window from the left;
+                            // a single point that is already out of range (valueRange zero or
+                            // less) moves the window on.
                             if (first < last) first++;
+                            else { first++; last++; }
                         }
                     }
                     else
