@@ -61,12 +61,10 @@ namespace RalriLix
                     // new object for the caller to dispose.
                     if (image == null)
                         return null;
-                    // The stream is disposed before the Image is returned; GDI+ expects the source
-                    // stream of an Image to stay open for the Image's lifetime.
-                    using (MemoryStream ms = new MemoryStream(image))
-                    {
-                        return System.Drawing.Image.FromStream(ms);
-                    }
+                    // The stream is left open, as GDI+ expects the source stream of an Image to
+                    // stay open for the Image's lifetime.
+                    MemoryStream ms = new MemoryStream(image);
+                    return System.Drawing.Image.FromStream(ms);
                 }
             }
 
@@ -164,11 +162,10 @@ namespace RalriLix
                     if (!ext.ToUpper().Equals(".RI"))
                         b = TalsaVio.Chiper.Encrypt(b);
                     
-                    // When the cipher returns null nothing is written, yet Save still reports
-                    // true.
+                    // When the cipher returns null nothing is written, and Save reports false.
                     if (b != null)
                         File.WriteAllBytes(fileName, b);
-                    return true;
+                    return b != null;
                 }
                 catch (Exception err)
                 {
@@ -304,7 +301,7 @@ namespace RalriLix
                     if (b != null)
                         File.WriteAllBytes(fileName, b);
 
-                    return true;
+                    return b != null;
                 }
                 catch (Exception err)
                 {
@@ -372,10 +369,8 @@ namespace RalriLix
                 {
                     if (image == null)
                         return null;
-                    using (MemoryStream ms = new MemoryStream(image))
-                    {
-                        return System.Drawing.Image.FromStream(ms);
-                    }
+                    MemoryStream ms = new MemoryStream(image);
+                    return System.Drawing.Image.FromStream(ms);
                 }
             }
             public byte[] SignatureBytes
@@ -393,12 +388,10 @@ namespace RalriLix
                 {
                     if (signature == null)
                         return null;
-                    // As with Image, the source stream is closed before the returned Image is
+                    // As with Image, the source stream stays open while the returned Image is
                     // used.
-                    using (MemoryStream ms = new MemoryStream(signature))
-                    {
-                        return System.Drawing.Image.FromStream(ms);
-                    }
+                    MemoryStream ms = new MemoryStream(signature);
+                    return System.Drawing.Image.FromStream(ms);
                 }
             }
             private void Init()
@@ -459,7 +452,7 @@ namespace RalriLix
                     if (b != null)
                         File.WriteAllBytes(fileName, b);
 
-                    return true;
+                    return b != null;
                 }
                 catch (Exception err)
                 {
