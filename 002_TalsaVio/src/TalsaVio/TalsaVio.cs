@@ -43,11 +43,10 @@ namespace TalsaVio
                 if (!ext.ToUpper().Equals(".CL"))
                     BData = Chiper.Encrypt(BData);
 
-                // If the encryption step yields null, nothing is written, yet true is still
-                // returned.
+                // If the encryption step yields null, nothing is written and false is returned.
                 if (BData != null)
                     System.IO.File.WriteAllBytes(fileName, BData);
-                return true; 
+                return BData != null; 
             }
             catch (Exception ex)
             {
@@ -108,7 +107,7 @@ namespace TalsaVio
                     continue;
                 if (recover == null)
                 {
-                    if (calibration.When < when)
+                    if (calibration.When <= when)
                         recover = calibration;
                     continue;
                 }
@@ -602,7 +601,7 @@ namespace TalsaVio
 
                     if (BData != null)
                         System.IO.File.WriteAllBytes(fileName, BData);
-                    return true;
+                    return BData != null;
                 }
                 catch (Exception ex)
                 {
