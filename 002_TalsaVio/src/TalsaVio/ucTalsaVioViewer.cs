@@ -118,6 +118,7 @@ namespace TalsaVio
                                     if (f) continue;
                                 }
                                 s = talsaVio.Calibrations[c].Serial + " " + talsaVio.Calibrations[c].Calibrated.ToString("D");
+                                if (this.calibrated != 0 && talsaVio.Calibrations[c].Calibrated.Ticks != this.calibrated) continue;
                                 if (!s.Equals(sc))
                                 {
                                     // Steps back so the outer loop's increment lands on the record
