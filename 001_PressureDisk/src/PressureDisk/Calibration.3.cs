@@ -489,7 +489,8 @@ namespace PressureDisk
 
                 filename = Path.Combine( tbCertificateFolder.Text, filename );
 
-                // A failure to write the backup is swallowed, and success is still reported.
+                // A failure to write the backup is reported, and success still follows, as the
+                // device was written.
                 try
                 {
                     Stream stream = null;
@@ -503,6 +504,7 @@ namespace PressureDisk
                 }
                 catch( Exception exc )
                 {
+                    MessageBox.Show( exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
                 }
 
                 this.Cursor = Cursors.Default;
