@@ -352,6 +352,29 @@ namespace PressureDisk.Tests
                 Assert.Equal(new System.Drawing.Size(40, 30), Field<PictureBox>(item, "pbType").Image.Size);
                 var qr = Field<PictureBox>(item, "pbSerial").Image;
                 Assert.Equal(qr.Width, qr.Height);
+
+                // A second code unlocks the picker that a single code had locked.
+                File.AppendAllText(Path.Combine(codes, "pd.csv"), "TS18PRD,PressureDisk 18,ts13.png\n");
+                Call(form, "UpdateProductCodes");
+                Assert.True(Field<ComboBox>(item, "cbType").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PlateauSearchEndsOnAZeroRangeAndLimitsMoveBeforeAnySearch()
+        {
+            // With a value range of 0 no single reading is a plateau, and the search moves on.
+            var points = Enumerable.Range(0, 5).Select(i => new ZalnoTec.Graph.FlatSearch.Point(DateTime.Now.AddMinutes(i), 50, 20)).ToList();
+            var search = new ZalnoTec.Graph.FlatSearch(0, TimeSpan.FromMinutes(1), TimeSpan.Zero, i => i >= 0 && i < points.Count ? points[i] : null);
+            var run = System.Threading.Tasks.Task.Run(() => search.search());
+            Assert.True(run.Wait(10000));
+            Assert.Empty(run.Result);
+
+            // A limit slider redraws the plateau table, which has nothing yet before a search.
+            using (var graph = new ZalnoTec.Graph(new string[0], null, DateTime.Now.AddDays(-1), DateTime.Now))
+            {
+                Field<TrackBar>(graph, "tbTLimit").Value = 300;
+                Assert.Empty(Field<ListView>(graph, "lvPoint").Items);
             }
         }
 

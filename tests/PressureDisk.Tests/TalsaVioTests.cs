@@ -251,6 +251,11 @@ namespace PressureDisk.Tests
             Call(viewer, "bExport_Click");
             Assert.Equal(new[] { a.HashString() }, TalsaVio.TalsaVio.Load(file).Calibrations.Select(c => c.HashString()));
 
+            // Filtered on the logger's calibration, a record of a later calibration that day is left out.
+            talsaVio.Calibrations.Add(NewCalibration("700000123", new DateTime(2024, 5, 6, 10, 0, 0), new DateTime(2024, 6, 15)));
+            viewer.Set(talsaVio, null, Temp("all.xcl"), "700000123", a.Calibrated.Ticks, a);
+            Assert.Equal(2, Find<TreeView>(viewer, "tvTalsaVio").Nodes[0].Nodes[0].Nodes.Count);
+
             TalsaVio.TalsaVio other = new TalsaVio.TalsaVio();
             ucTalsaVioViewer importer = new ucTalsaVioViewer();
             new Form { Controls = { importer } }.Show();
