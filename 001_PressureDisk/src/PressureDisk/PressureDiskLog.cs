@@ -1,55 +1,58 @@
 using System;
-
-using TelnoNia;
+using System.Text;
 
 namespace PressureDisk
 {
-    /// <summary>
-    /// Each uint field with a _C suffix pairs with the double field of the same prefix.
-    /// </summary>
-    public class PressureDiskReadPirani : PressureDiskRead
+    public class PressureDiskLog : IComparable
     {
-        public uint Pir_P_C = 0;
-        public uint Pir_T_C = 0;
-        public uint Ms_P_C = 0;
-        public uint Ms_T_C = 0;
-        public double Pir_P = 0;
-        public double Pir_T = 0;
-        public double Ms_P = 0;
-        public double Ms_T = 0;
-        public double Final_P = 0;
-    }
-
-    public class PressureDiskLogPirani : PressureDiskLog
-    {
-        public uint Pir_P_C = 0;
-        public uint Pir_T_C = 0;
-        public uint Ms_P_C = 0;
-        public uint Ms_T_C = 0;
-        public double Pir_P = 0;
-        public double Pir_P_No_Corr = 0;
-        public double Pir_T = 0;
-        public double Ms_P = 0;
-        public double Ms_T = 0;
+        public DateTime When;
+        public Double T;
+        public Double P;
+        public UInt16 TC;
+        public UInt16 PC;
 
         /// <summary>
-        /// P is taken from its own argument, not from Pir_P. The base temperature T is always
-        /// Pir_T, never Ms_T.
+        /// NaN marks T and P as not yet read.
         /// </summary>
-        public PressureDiskLogPirani(DateTime When, uint Pir_P_C, uint Pir_T_C, uint Ms_P_C, uint Ms_T_C, double Pir_P, double Pir_P_No_Corr, double Pir_T, double Ms_P, double Ms_T, double P)
+        public PressureDiskLog()
+        {
+            When = DateTime.Now;
+            T = Double.NaN;
+            P = Double.NaN;
+            TC = 0;
+            PC = 0;
+        }
+
+        /// <summary>
+        /// Reinterprets the signed bits as unsigned, so -1 is stored as 65535.
+        /// </summary>
+        public PressureDiskLog(DateTime When, Double T, Double P, UInt16 TC, Int16 PC)
         {
             this.When = When;
-            this.Pir_P_C = Pir_P_C;
-            this.Pir_T_C = Pir_T_C;
-            this.Ms_P_C = Ms_P_C;
-            this.Ms_T_C = Ms_T_C;
-            this.Pir_P = Pir_P;
-            this.Pir_P_No_Corr = Pir_P_No_Corr;
-            this.Pir_T = Pir_T;
-            this.Ms_P = Ms_P;
-            this.Ms_T = Ms_T;
+            this.T = T;
             this.P = P;
-            this.T = Pir_T;
+            this.TC = TC;
+            this.PC = BitConverter.ToUInt16( BitConverter.GetBytes(PC), 0);
+
+        }
+
+        public PressureDiskLog(DateTime When, Double T, Double P, UInt16 TC, UInt16 PC)
+        {
+            this.When = When;
+            this.T = T;
+            this.P = P;
+            this.TC = TC;
+            this.PC = PC;
+        }
+
+
+
+        /// <summary>
+        /// Orders by When only, so sorting gives time order; a null or non-log argument throws.
+        /// </summary>
+        public int CompareTo(Object obj)
+        {
+            return this.When.CompareTo(((PressureDiskLog)obj).When);
         }
     }
 }
