@@ -3,7 +3,7 @@ namespace FENTANOR
     public class fentanor : System.Windows.Forms.Form
     {
         bool Serving;
-        System.Windows.Forms.Label L;
+        System.Windows.Forms.Label movingLabel;
         int MaxTop;
 
         private System.Windows.Forms.PictureBox pictureBox2;
@@ -20,7 +20,7 @@ namespace FENTANOR
         {
             InitializeComponent();
             Serving = false;
-            L = lText;
+            movingLabel = lText;
             lText2.Top = lText.Top;
             MaxTop = 102;
             timer1.Enabled = true;
@@ -35,17 +35,17 @@ namespace FENTANOR
         {
             if (Serving) return;
             Serving = true;
-            if (L != null) {
-                if (L.Top < MaxTop) {
-                    L.Top += 1;
-                    if (L.ForeColor.R > 0) {
-                        L.ForeColor = System.Drawing.Color.FromArgb(L.ForeColor.R - 2, L.ForeColor.R - 2, L.ForeColor.R - 2);
+            if (movingLabel != null) {
+                if (movingLabel.Top < MaxTop) {
+                    movingLabel.Top += 1;
+                    if (movingLabel.ForeColor.R > 0) {
+                        movingLabel.ForeColor = System.Drawing.Color.FromArgb(movingLabel.ForeColor.R - 2, movingLabel.ForeColor.R - 2, movingLabel.ForeColor.R - 2);
                     }
                 }
                 else {
-                    if (L != lText2) {
-                        L = lText2;
-                        MaxTop -= L.Size.Height;
+                    if (movingLabel != lText2) {
+                        movingLabel = lText2;
+                        MaxTop -= movingLabel.Size.Height;
                     }
                 }
             }

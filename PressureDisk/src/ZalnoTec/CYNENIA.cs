@@ -275,10 +275,10 @@ namespace ZalnoTec
                 try
                 {
                     if (!(row["RID"] is DBNull)) Id = (int)row["RID"];
-                    string reference = String.Empty;
-                    if (!(row["RTYPE"] is DBNull)) reference = (string)row["RTYPE"];
+                    string type = String.Empty;
+                    if (!(row["RTYPE"] is DBNull)) type = (string)row["RTYPE"];
                     // An unknown or null RTYPE leaves Type at NONE.
-                    switch (reference)
+                    switch (type)
                     {
                         case "T": Type = CYNENIA.REFERENCE.TYPE.TEMPERATURE; break;
                         case "H": Type = CYNENIA.REFERENCE.TYPE.HUMIDITY; break;

@@ -134,21 +134,21 @@ namespace ZalnoTec
                 try
                 {
                     //"01/15/19	14:02:32	33.88	16.39"
-                    String[] m1 = s.Split('\x09');
-                    if (m1.Length<4)
+                    String[] fields = s.Split('\x09');
+                    if (fields.Length<4)
                         return false;
 
-                    String[] m2 = m1[0].Split('/');// date
-                    if (m2.Length < 3)
+                    String[] dateParts = fields[0].Split('/');// date
+                    if (dateParts.Length < 3)
                         return false;
                     
                     // The time may use ':' or '.', e.g. "14:02:32" or "14.02.32".
                     char c='.';
-                    if (m1[1].Contains(':'))
+                    if (fields[1].Contains(':'))
                         c = ':';
 
-                    String[] m3 = m1[1].Split(c); // time
-                    if (m3.Length < 3)
+                    String[] timeParts = fields[1].Split(c); // time
+                    if (timeParts.Length < 3)
                         return false;
 
                     String[] humidities = new String[0];
@@ -156,24 +156,24 @@ namespace ZalnoTec
                     // A ',' in the humidity field switches both numbers to comma decimals. Each
                     // field must contain its separator, so a whole number such as "34" is
                     // rejected.
-                    if (m1[2].Contains(','))
+                    if (fields[2].Contains(','))
                     {
                         numberDecimalSeparator = ",";
-                        humidities = m1[2].Split(',');
+                        humidities = fields[2].Split(',');
                         if(humidities.Length<2)
                             return false;
 
-                        celsiuses = m1[3].Split(',');
+                        celsiuses = fields[3].Split(',');
                         if (celsiuses.Length < 2)
                             return false;
                     }
                     else
                     {
-                        humidities = m1[2].Split('.');
+                        humidities = fields[2].Split('.');
                         if (humidities.Length < 2)
                             return false;
 
-                        celsiuses = m1[3].Split('.');
+                        celsiuses = fields[3].Split('.');
                         if (celsiuses.Length < 2)
                             return false;
                     }
@@ -185,22 +185,22 @@ namespace ZalnoTec
                     int min = 0;
                     int ss = 0;
 
-                    if(!int.TryParse(m2[0],out mm))
+                    if(!int.TryParse(dateParts[0],out mm))
                         return false;
 
-                    if(!int.TryParse(m2[1],out dd))
+                    if(!int.TryParse(dateParts[1],out dd))
                         return false;
 
-                    if(!int.TryParse(m2[2],out yy))
+                    if(!int.TryParse(dateParts[2],out yy))
                         return false;
 
-                    if(!int.TryParse(m3[0],out hh))
+                    if(!int.TryParse(timeParts[0],out hh))
                         return false;
 
-                    if(!int.TryParse(m3[1],out min))
+                    if(!int.TryParse(timeParts[1],out min))
                         return false;
 
-                    if(!int.TryParse(m3[2],out ss))
+                    if(!int.TryParse(timeParts[2],out ss))
                         return false;
 
                     // A non-shared copy is needed because the separator is changed on it.
@@ -211,11 +211,11 @@ namespace ZalnoTec
                         nfi = new System.Globalization.CultureInfo("it-IT", false).NumberFormat;
                         nfi.NumberDecimalSeparator = numberDecimalSeparator;
                     }
-                    if(!Double.TryParse(m1[2],System.Globalization.NumberStyles.Any, nfi, out humidity))
+                    if(!Double.TryParse(fields[2],System.Globalization.NumberStyles.Any, nfi, out humidity))
                         return false;
 
 
-                    if (!Double.TryParse(m1[3], System.Globalization.NumberStyles.Any, nfi, out celsius))
+                    if (!Double.TryParse(fields[3], System.Globalization.NumberStyles.Any, nfi, out celsius))
                         return false;
 
                     when = new DateTime(yy < 100 ? 2000 + yy : yy, mm, dd, hh, min, ss);
