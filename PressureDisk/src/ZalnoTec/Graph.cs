@@ -175,11 +175,11 @@ namespace ZalnoTec
                                 for (DateTime sampleDate = new DateTime(p.data[r][q][1].first.Ticks); sampleDate < p.data[r][q][1].last;
                                     sampleDate = sampleDate.AddSeconds(15))
                                 {
-                                    RotronicFile.RotronicPoint dbp = new RotronicFile.RotronicPoint();
-                                    dbp.when = sampleDate;
-                                    dbp.humidity = p.data[r][q][1].whatAverage;
-                                    dbp.celsius = p.data[r][q][0].whatAverage;
-                                    rotronic.points.Add(dbp);
+                                    RotronicFile.RotronicPoint point = new RotronicFile.RotronicPoint();
+                                    point.when = sampleDate;
+                                    point.humidity = p.data[r][q][1].whatAverage;
+                                    point.celsius = p.data[r][q][0].whatAverage;
+                                    rotronic.points.Add(point);
                                 }
                             }
                         }
@@ -194,17 +194,17 @@ namespace ZalnoTec
 
             if (rotronic != null)
             {
-                foreach (RotronicFile.RotronicPoint dbp in rotronic.points)
+                foreach (RotronicFile.RotronicPoint point in rotronic.points)
                 {
                     ListViewItem lvi = new ListViewItem();
-                    lvi.Text = dbp.when.ToString();
-                    lvi.SubItems.Add(dbp.humidity.ToString("##0.0"));
-                    lvi.SubItems.Add(dbp.celsius.ToString("##0.0"));
+                    lvi.Text = point.when.ToString();
+                    lvi.SubItems.Add(point.humidity.ToString("##0.0"));
+                    lvi.SubItems.Add(point.celsius.ToString("##0.0"));
 
                     lvData.Items.Add(lvi);
 
-                    cGraph.Series[0].Points.AddXY(dbp.when.ToOADate(), dbp.humidity);
-                    cGraph.Series[1].Points.AddXY(dbp.when.ToOADate(), dbp.celsius);
+                    cGraph.Series[0].Points.AddXY(point.when.ToOADate(), point.humidity);
+                    cGraph.Series[1].Points.AddXY(point.when.ToOADate(), point.celsius);
                 }
             }
 
@@ -213,16 +213,16 @@ namespace ZalnoTec
             hd2107 = new HD2107File(temperatureFile);
             if (hd2107.Load(from, to))
             {
-                foreach (HD2107File.HD2107Point dbp in hd2107.points)
+                foreach (HD2107File.HD2107Point point in hd2107.points)
                 {
                     ListViewItem lvi = new ListViewItem();
-                    lvi.Text = dbp.when.ToString();
+                    lvi.Text = point.when.ToString();
                     lvi.SubItems.Add("");
-                    lvi.SubItems.Add(dbp.celsius.ToString("##0.0"));
+                    lvi.SubItems.Add(point.celsius.ToString("##0.0"));
 
                     lvData.Items.Add(lvi);
 
-                    cGraph.Series[1].Points.AddXY(dbp.when.ToOADate(), dbp.celsius);
+                    cGraph.Series[1].Points.AddXY(point.when.ToOADate(), point.celsius);
                 }
             }
 
@@ -470,8 +470,7 @@ namespace ZalnoTec
                         updated = updated.AddMinutes(1);
                     // nfi forces a '.' decimal separator so the file does not depend on the
                     // machine's culture.
-                    string str = updated.ToString("dd/MM/yyyy HH.mm.00") + ";" + rd.measurePoint.value.ToString("0.00", nfi);
-                    sw.WriteLine(str);
+                    sw.WriteLine(updated.ToString("dd/MM/yyyy HH.mm.00") + ";" + rd.measurePoint.value.ToString("0.00", nfi));
                 }
             }            
         }
@@ -622,32 +621,32 @@ namespace ZalnoTec
             {
                 if (Math.Abs(sampleTemp - flatPoints[i].measurePoint.value2) < 2)
                 {
-                    PressureCalib.Process.AVERAGE sample = new PressureCalib.Process.AVERAGE();
-                    PressureCalib.Process.AVERAGE temp = new PressureCalib.Process.AVERAGE();
+                    PressureCalib.Process.AVERAGE humidity = new PressureCalib.Process.AVERAGE();
+                    PressureCalib.Process.AVERAGE temperature = new PressureCalib.Process.AVERAGE();
                     // Here last is excluded, while getDelta includes it, so the exported averages
                     // use one point fewer than the plateau.
                     for (int ii = flatPoints[i].first; ii < flatPoints[i].last; ii++)
                     {
-                        sample.Add(rotronic.points[ii].when, rotronic.points[ii].humidity);
-                        temp.Add(rotronic.points[ii].when, rotronic.points[ii].celsius);
+                        humidity.Add(rotronic.points[ii].when, rotronic.points[ii].humidity);
+                        temperature.Add(rotronic.points[ii].when, rotronic.points[ii].celsius);
                     }
-                    output[depth - 1][length][0] = temp;
-                    output[depth - 1][length][1] = sample;
+                    output[depth - 1][length][0] = temperature;
+                    output[depth - 1][length][1] = humidity;
                     length++;
                 }
                 else
                 {
                     length = 0;
                     depth++;
-                    PressureCalib.Process.AVERAGE sample = new PressureCalib.Process.AVERAGE();
-                    PressureCalib.Process.AVERAGE temp = new PressureCalib.Process.AVERAGE();
+                    PressureCalib.Process.AVERAGE humidity = new PressureCalib.Process.AVERAGE();
+                    PressureCalib.Process.AVERAGE temperature = new PressureCalib.Process.AVERAGE();
                     for (int ii = flatPoints[i].first; ii < flatPoints[i].last; ii++)
                     {
-                        sample.Add(rotronic.points[ii].when, rotronic.points[ii].humidity);
-                        temp.Add(rotronic.points[ii].when, rotronic.points[ii].celsius);
+                        humidity.Add(rotronic.points[ii].when, rotronic.points[ii].humidity);
+                        temperature.Add(rotronic.points[ii].when, rotronic.points[ii].celsius);
                     }
-                    output[depth - 1][length][0] = temp;
-                    output[depth - 1][length][1] = sample;
+                    output[depth - 1][length][0] = temperature;
+                    output[depth - 1][length][1] = humidity;
                     length++;
 
                     sampleTemp = flatPoints[i].measurePoint.value2;
@@ -660,19 +659,19 @@ namespace ZalnoTec
 
         private void bLoad_Click(object sender, EventArgs e)
         {
-            OpenFileDialog sfd = new OpenFileDialog();
-            sfd.DefaultExt = "DAT";
-            sfd.CheckFileExists = true;
-            sfd.Filter = "mission files (*.dat)|*.dat";
-            sfd.FilterIndex = 1;
-            sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + System.IO.Path.DirectorySeparatorChar + Application.ProductName;
-            sfd.Multiselect = false;
-            sfd.RestoreDirectory = true;
-            if (sfd.ShowDialog() != DialogResult.OK) return;
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.DefaultExt = "DAT";
+            ofd.CheckFileExists = true;
+            ofd.Filter = "mission files (*.dat)|*.dat";
+            ofd.FilterIndex = 1;
+            ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + System.IO.Path.DirectorySeparatorChar + Application.ProductName;
+            ofd.Multiselect = false;
+            ofd.RestoreDirectory = true;
+            if (ofd.ShowDialog() != DialogResult.OK) return;
 
             // Loading a mission resets the found plateaus and reruns the whole load for the new
             // time window.
-            pdd = new PressureDiskDevice(sfd.FileName);
+            pdd = new PressureDiskDevice(ofd.FileName);
 
             rotronic = null;
             flatPoints = null;
