@@ -139,10 +139,10 @@ namespace Simplex
             // temperature must be at least as long as counts. Empty counts give zero error.
             for (int i = 0; i < counts.Length; i++)
             {
-                double resistance = countsToCelsius(counts[i]);
-                resistance -= temperature[i];
-                resistance *= resistance;
-                errTot += resistance;
+                double error = countsToCelsius(counts[i]);
+                error -= temperature[i];
+                error *= error;
+                errTot += error;
             }
             return errTot;
         }
@@ -205,22 +205,22 @@ namespace Simplex
             {
                 if (countLow > counts[i])
                 {
-                    countLow = (double)counts[i];
-                    tempLow = (double)temperature[i];
+                    countLow = counts[i];
+                    tempLow = temperature[i];
                 }
                 if (countHigh < counts[i])
                 {
-                    countHigh = (double)counts[i];
-                    tempHigh = (double)temperature[i];
+                    countHigh = counts[i];
+                    tempHigh = temperature[i];
                 }
             }
             double resLow = SteinhartHartInverse(tempLow);
             double resHigh = SteinhartHartInverse(tempHigh);
 
-            // Parallel resistor
+            // Comparison resistor
             double X2 = (-1.0 / resLow - -1.0 / resHigh) / (-unitCount / countLow - -unitCount / countHigh);
 
-            // Comparison resistor
+            // Parallel resistor
             double X1 = unitCount / countLow * X2 + -1.0 / resLow;
 
             // X2 and X1 solve 1/r = (unitCount/counts)·X2 - X1 at the lowest-count and
@@ -287,7 +287,7 @@ namespace Simplex
             double[] myPoint = findMinimum();
 
             // We are not extracting parallelResistor, so we have to manually restore all the indexing.
-            double[] minimum = new double[6]; // parallelResistor + the parameters we are exploring.
+            double[] minimum = new double[NUMPARAMS]; // parallelResistor + the parameters we are exploring.
             minimum[parallelResistorIdx] = parallelResistor;  // We didn't change this one
             // myPoint lacks the parallel resistor, so full index i reads myPoint[i - 1].
             for (int i = comparisonResistorIdx; i <= ntcDidx; i++)
