@@ -17,8 +17,8 @@ namespace PressureDiskInfo
 			lMissionStartV.Text = PDD.Mission.epoch.ToString();
 			uint ds, hs, ms, ss;
 			// Split into days-hours:minutes.seconds without padding, e.g. 90061 s gives "1-1:1.1".
-			ss = (uint)PDD.Mission.period;
-			ds = (uint)PDD.Mission.period / 86400;
+			ss = PDD.Mission.period;
+			ds = PDD.Mission.period / 86400;
 			ss -= (ds * 86400);
 			hs = ss / 3600;
 			ss -= (hs * 3600);

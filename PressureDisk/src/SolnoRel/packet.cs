@@ -52,7 +52,7 @@ namespace SolnoRel
         /// <summary>
         /// Keep this equal to packet.MAX_CONTENT_SIZE.
         /// </summary>
-        public const uint MAX_CONTENT_SIZE = 2048;
+        public const uint MAX_CONTENT_SIZE = packet.MAX_CONTENT_SIZE;
     }
 
     /// <summary>
@@ -141,8 +141,7 @@ namespace SolnoRel
         {
             // BitConverter uses the machine's byte order, which is little-endian on Windows on
             // x86. The read helpers use the same order.
-            byte[] BUFFER = BitConverter.GetBytes(u16);
-            contentWriteBytes(BUFFER, offset);
+            contentWriteBytes(BitConverter.GetBytes(u16), offset);
         }
 
         /// <summary>
@@ -150,8 +149,7 @@ namespace SolnoRel
         /// </summary>
         public void contentWriteUInt32(uint u32, int offset)
         {
-            byte[] BUFFER = BitConverter.GetBytes(u32);
-            contentWriteBytes(BUFFER, offset);
+            contentWriteBytes(BitConverter.GetBytes(u32), offset);
         }
 
         /// <summary>
@@ -159,8 +157,7 @@ namespace SolnoRel
         /// </summary>
         public void contentWriteFloat(float f, int offset)
         {
-            byte[] BUFFER = BitConverter.GetBytes(f);
-            contentWriteBytes(BUFFER, offset);
+            contentWriteBytes(BitConverter.GetBytes(f), offset);
         }
 
         /// <summary>
@@ -443,7 +440,7 @@ namespace SolnoRel
                 DateTime dt = new DateTime(2000, 1, 1);
                 // There are 10,000,000 ticks in a second, and the fraction is cut off. For
                 // example, 2000-01-01 00:01:30.7 is stored as 90.
-                uint i = (uint)((value.Ticks - dt.Ticks) / 10000000);
+                uint i = (uint)((value.Ticks - dt.Ticks) / TimeSpan.TicksPerSecond);
                 contentWriteUInt32(i, OFS_EPOCH);
             }
         }

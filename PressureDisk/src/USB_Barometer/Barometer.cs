@@ -284,12 +284,11 @@ namespace USB_Barometer
                     Array.Resize<byte>(ref inputReportBuffer, (int)caps.InputReportByteLength);
 
                     if (readEvent == IntPtr.Zero) readEvent = FileIO.CreateEvent(IntPtr.Zero, false, false, String.Empty);
-                    IntPtr MyEvent = readEvent;
 
                     NativeOverlapped MyOverlapped = new NativeOverlapped();
                     MyOverlapped.OffsetLow = 0;
                     MyOverlapped.OffsetHigh = 0;
-                    MyOverlapped.EventHandle = MyEvent;
+                    MyOverlapped.EventHandle = readEvent;
 
 
                     // Fresh unmanaged buffers are allocated for each read; serve frees them once the

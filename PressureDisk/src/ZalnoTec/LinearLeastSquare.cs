@@ -68,8 +68,7 @@ namespace ZalnoTec
             Vector<double> vv = DenseVector.OfArray(v);
             // M is singular unless there are at least as many independent samples as basis
             // functions.
-            Vector<double> D = A.Solve(vv);
-            c = D.ToArray();
+            c = A.Solve(vv).ToArray();
             return c;
         }
 
