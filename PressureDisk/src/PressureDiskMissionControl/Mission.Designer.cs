@@ -70,7 +70,7 @@ namespace PressureDiskMissionControl
                     lvi.Tag = pdl;
 
                     lvi.Text = pdl.When.ToString();
-                    if ((PDD.model & 0x0F) == 7) lvi.SubItems.Add(""); else lvi.SubItems.Add(pdl.T.ToString("##0.00"));
+                    if ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK05) lvi.SubItems.Add(""); else lvi.SubItems.Add(pdl.T.ToString("##0.00"));
                     
 
 

@@ -84,7 +84,7 @@ namespace PressureDiskMissionControl
                     // Models whose low nibble is 7 have no temperature column, so the header and
                     // every row cell are left empty, matching the hidden chart series and table
                     // column.
-                    if ((PDD.model & 0x0F) == 7) xls.SetCellValue(1, 2, ""); else xls.SetCellValue(1, 2, locRM.GetString("sTemperature") + " [" + locRM.GetString("sCelsius") + "]");
+                    if ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK05) xls.SetCellValue(1, 2, ""); else xls.SetCellValue(1, 2, locRM.GetString("sTemperature") + " [" + locRM.GetString("sCelsius") + "]");
                     xls.SetColWidth(2, xls.GetColWidth(1));
                     
 
@@ -106,7 +106,7 @@ namespace PressureDiskMissionControl
                     {
                         xls.SetCellValue(nRow, 1, p.When, nDateFormat);
                         
-                        if ((PDD.model & 0x0F) == 7) xls.SetCellValue(nRow, 2, ""); else xls.SetCellValue(nRow, 2, p.T, nValueFormat);
+                        if ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK05) xls.SetCellValue(nRow, 2, ""); else xls.SetCellValue(nRow, 2, p.T, nValueFormat);
                         
                         // Plain pressure devices log pascals; dividing by 100000 writes bar, e.g.
                         // 101325 becomes 1.013. Humidity and Pirani values are written unscaled.
@@ -197,7 +197,7 @@ namespace PressureDiskMissionControl
             {
                 // Model low nibble 7 has no temperature, so its chart series is disabled and the
                 // table column header cleared.
-                if ((PDD.model & 0x0F) == 7)
+                if ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK05)
                 {
                     chart1.Series[0].Enabled = false;
                     lvData.Columns[1].Text = "";

@@ -376,7 +376,7 @@ namespace PressureDiskStatistics {
                 ttCount.SetToolTip(lTDelta, (PDS.MaxTCount - PDS.MinTCount).ToString());
                 // Layout 3 shows the second quantity with one decimal under the sRH label and
                 // hides the TT column.
-                if((model & 0xf) ==3) {
+                if((model & PressureDisk.PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDisk.PressureDiskDevice.MODEL_HUMYDISK) {
                     lPMin.Text = PDS.MinP.ToString("#0.0");
                     lPAvg.Text = PDS.AvgP.ToString("#0.0");
                     lPMax.Text = PDS.MaxP.ToString("#0.0");
@@ -414,7 +414,7 @@ namespace PressureDiskStatistics {
             }
             // Layout 7 hides the whole temperature block, even when PDS is null. Nothing here
             // makes it visible again for other models.
-            if((model & 0xf) == 7) {
+            if((model & PressureDisk.PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDisk.PressureDiskDevice.MODEL_PRESSUREDISK05) {
                 lTemperature.Visible =
                     lTMin.Visible = lTAvg.Visible = lTMax.Visible = lTDelta.Visible = 
                     lTheoricTemperature.Visible = 
