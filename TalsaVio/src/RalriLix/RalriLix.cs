@@ -106,10 +106,10 @@ namespace RalriLix
                     // into the empty catch below, so every field from that point on keeps its Init
                     // default and the object is still returned.
                     if (!(row["RID"] is DBNull)) Id = (int)row["RID"];
-                    String tmp = String.Empty;
-                    if (!(row["RTYPE"] is DBNull)) tmp = (string)row["RTYPE"];
+                    String typeCode = String.Empty;
+                    if (!(row["RTYPE"] is DBNull)) typeCode = (string)row["RTYPE"];
                     // Any code other than T, H or P, including a null column, leaves Type at NONE.
-                    switch (tmp)
+                    switch (typeCode)
                     {
                         case "T": Type = REFERENCE_TYPE.TEMPERATURE; break;
                         case "H": Type = REFERENCE_TYPE.HUMIDITY; break;
@@ -250,11 +250,11 @@ namespace RalriLix
                     // fields keep their defaults.
                     if (!(row["IID"] is DBNull))
                         Id = (int)row["IID"];
-                    String tmp = String.Empty;
+                    String typeCode = String.Empty;
                     if (!(row["ITYPE"] is DBNull))
-                        tmp = (string)row["ITYPE"];
+                        typeCode = (string)row["ITYPE"];
                     // Only T and C are mapped; anything else leaves Type at NONE.
-                    switch (tmp)
+                    switch (typeCode)
                     {
                         case "T": Type = INSTRUMENT_TYPE.TEMPERATURE; break;
                         case "C": Type = INSTRUMENT_TYPE.CLIMATICCHAMBER; break;

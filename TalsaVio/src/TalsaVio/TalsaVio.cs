@@ -98,23 +98,23 @@ namespace TalsaVio
         /// </summary>
         public Calibration GetCalibration(string serial, DateTime calibrated, DateTime when)
         {
-            Calibration recover = null;
+            Calibration latest = null;
 
             foreach (Calibration calibration in calibrations)
             {
                 // Calibrated is compared by Ticks, so Kind and sub-millisecond differences count.
                 if (!calibration.Serial.Equals(serial) || calibration.Calibrated.Ticks != calibrated.Ticks || calibration.When > when)
                     continue;
-                if (recover == null)
+                if (latest == null)
                 {
                     if (calibration.When <= when)
-                        recover = calibration;
+                        latest = calibration;
                     continue;
                 }
-                if (calibration.When > recover.When)
-                    recover = calibration;
+                if (calibration.When > latest.When)
+                    latest = calibration;
             }
-            return recover;
+            return latest;
         }
 
         public class UNIT
@@ -346,7 +346,7 @@ namespace TalsaVio
             private double Y(double x1, double y1, double x2, double y2, double x)
             {
                 double slope;
-                double desp;
+                double intercept;
 
                 double dx;
 
@@ -358,11 +358,11 @@ namespace TalsaVio
                 else
                 {
                     slope = (y1 - y2) / dx;
-                    // desp is the intercept b in y = mx + b, found from the first point.
-                    desp = y1 - slope * x1;
+                    // The intercept b in y = mx + b is found from the first point.
+                    intercept = y1 - slope * x1;
 
                     // y = mx + b
-                    double y = slope * x + desp;
+                    double y = slope * x + intercept;
 
                     // This compares the exact unit string, so any other spelling of relative
                     // humidity is not clamped.

@@ -137,7 +137,7 @@ namespace TalsaVio
             // Called directly after the refill so the Edit and Delete buttons match the now empty
             // selection. The handler does not use the null sender or arguments.
             this.lvPoints_SelectedIndexChanged(null, null);
-        }//_FillPoints()
+        }//FillPoints()
 
 		/// <summary>List the Ranges of the ListView</summary>
         private void FillRanges()
@@ -163,7 +163,7 @@ namespace TalsaVio
                 this.lvRanges.Items.Add(item);
             }
             this.lvRanges_SelectedIndexChanged(null, null);
-        }//_FillRanges()
+        }//FillRanges()
         #endregion //Private
 
 		#region Public
@@ -239,8 +239,7 @@ namespace TalsaVio
             // The dialog receives the Point taken from the list item. This method does not change
             // the list after OK; the refresh shows whatever the listed Point then holds.
             editPoint.Set((TalsaVio.Point)this.lvPoints.SelectedItems[0].Tag, linearization.Unit);
-            TalsaVio.Point point = null;
-            if (editPoint.ShowDialog() != DialogResult.OK || (point = editPoint.Get()) == null)
+            if (editPoint.ShowDialog() != DialogResult.OK || editPoint.Get() == null)
                 return;
             this.FillPoints();
         }//bEditPoint_Click()
@@ -293,8 +292,7 @@ namespace TalsaVio
                 return;
             global::Range editRange = new global::Range();
             editRange.Set((TalsaVio.Range)this.lvRanges.SelectedItems[0].Tag);
-            Range range = null;
-            if (editRange.ShowDialog() != DialogResult.OK || (range = editRange.Get()) == null)
+            if (editRange.ShowDialog() != DialogResult.OK || editRange.Get() == null)
                 return;
             this.FillRanges();
         }//bEditRange_Click()

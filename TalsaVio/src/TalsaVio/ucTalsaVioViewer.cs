@@ -71,9 +71,9 @@ namespace TalsaVio
             // Sorts the caller's list in place. Grouping joins only neighbouring records, so a key
             // that comes back after another key gets a second group node.
             talsaVio.Calibrations.Sort();
-            string sc = string.Empty;
+            string groupKey = string.Empty;
             TreeNode snNode = null;
-            TreeNode n = null;
+            TreeNode nodeToSelect = null;
             for (int c = 0; c < talsaVio.Calibrations.Count; c++)
             {
                 if (talsaVio.Calibrations[c].When > notAfter)
@@ -81,25 +81,25 @@ namespace TalsaVio
                 {
                     if (modes != null && modes.Length > 0)
                     {
-                        bool f = true;
+                        bool modeExcluded = true;
                         foreach (CALIBRATION_MODE m in modes)
                             if (talsaVio.Calibrations[c].Mode == m)
                             {
-                                f = false;
+                                modeExcluded = false;
                                 break;
                             }
-                        if (f) continue;
+                        if (modeExcluded) continue;
                     }
                     // The key uses the long-date text, so records group by day rather than by
                     // exact ticks.
-                    string s = talsaVio.Calibrations[c].Serial + " " + talsaVio.Calibrations[c].Calibrated.ToString("D");
+                    string key = talsaVio.Calibrations[c].Serial + " " + talsaVio.Calibrations[c].Calibrated.ToString("D");
                     if (!serial.Equals(string.Empty) && !talsaVio.Calibrations[c].Serial.Equals(serial)) continue;
                     if (this.calibrated != 0 && talsaVio.Calibrations[c].Calibrated.Ticks != this.calibrated) continue;
-                    if (!s.Equals(sc))
+                    if (!key.Equals(groupKey))
                     {
-                        sc = s;
-                        snNode = new TreeNode(sc);
-                        snNode.Tag = (string)(talsaVio.Calibrations[c].Serial);
+                        groupKey = key;
+                        snNode = new TreeNode(groupKey);
+                        snNode.Tag = talsaVio.Calibrations[c].Serial;
                         calibrations.Nodes.Add(snNode);
                         for (; c < talsaVio.Calibrations.Count; c++)
                         {
@@ -108,18 +108,18 @@ namespace TalsaVio
                             {
                                 if (modes != null && modes.Length > 0)
                                 {
-                                    bool f = true;
+                                    bool modeExcluded = true;
                                     foreach (CALIBRATION_MODE m in modes)
                                         if (talsaVio.Calibrations[c].Mode == m)
                                         {
-                                            f = false;
+                                            modeExcluded = false;
                                             break;
                                         }
-                                    if (f) continue;
+                                    if (modeExcluded) continue;
                                 }
-                                s = talsaVio.Calibrations[c].Serial + " " + talsaVio.Calibrations[c].Calibrated.ToString("D");
+                                key = talsaVio.Calibrations[c].Serial + " " + talsaVio.Calibrations[c].Calibrated.ToString("D");
                                 if (this.calibrated != 0 && talsaVio.Calibrations[c].Calibrated.Ticks != this.calibrated) continue;
-                                if (!s.Equals(sc))
+                                if (!key.Equals(groupKey))
                                 {
                                     // Steps back so the outer loop's increment lands on the record
                                     // that starts the next group. If a group ends at index 2 and
@@ -132,7 +132,7 @@ namespace TalsaVio
                                 // Matched by HashString rather than by reference, so an equal
                                 // calibration from another list still selects its node.
                                 if (calibration != null && talsaVio.Calibrations[c].HashString().Equals(calibration.HashString()))
-                                    n = v;
+                                    nodeToSelect = v;
                                 snNode.Nodes.Add(v);
                             }
                         }
@@ -143,7 +143,7 @@ namespace TalsaVio
             this.tvTalsaVio.ExpandAll();
             // Setting SelectedNode raises AfterSelect by itself. Otherwise the handler is called
             // with null, which disables Export and tells listeners nothing is selected.
-            if (n != null) this.tvTalsaVio.SelectedNode = n;
+            if (nodeToSelect != null) this.tvTalsaVio.SelectedNode = nodeToSelect;
             else
                 tvTalsaVio_AfterSelect(null, null);
         }
