@@ -18,7 +18,7 @@ namespace TelnoNia
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TelnoNiaUpdateVersionInfo));
             this.pbLogo = new System.Windows.Forms.PictureBox();
             this.gbTelnoNiaUpdateVersionInfo = new System.Windows.Forms.GroupBox();
-            this.tbTelnoNiaUpdateReleaseNoteTitle = new System.Windows.Forms.TextBox();
+            this.tbTelnoNiaUpdateReleaseNoteValue = new System.Windows.Forms.TextBox();
             this.lTelnoNiaUpdateReleaseNoteTitle = new System.Windows.Forms.Label();
             this.lTelnoNiaUpdateSizeValue = new System.Windows.Forms.Label();
             this.lTelnoNiaUpdateVersionValue = new System.Windows.Forms.Label();
@@ -37,16 +37,16 @@ namespace TelnoNia
             // gbTelnoNiaUpdateVersionInfo
             // 
             resources.ApplyResources(this.gbTelnoNiaUpdateVersionInfo, "gbTelnoNiaUpdateVersionInfo");
-            this.gbTelnoNiaUpdateVersionInfo.Controls.Add(this.tbTelnoNiaUpdateReleaseNoteTitle);
+            this.gbTelnoNiaUpdateVersionInfo.Controls.Add(this.tbTelnoNiaUpdateReleaseNoteValue);
             this.gbTelnoNiaUpdateVersionInfo.Controls.Add(this.lTelnoNiaUpdateReleaseNoteTitle);
             this.gbTelnoNiaUpdateVersionInfo.Name = "gbTelnoNiaUpdateVersionInfo";
             this.gbTelnoNiaUpdateVersionInfo.TabStop = false;
             // 
-            // tbTelnoNiaUpdateReleaseNoteTitle
+            // tbTelnoNiaUpdateReleaseNoteValue
             // 
-            resources.ApplyResources(this.tbTelnoNiaUpdateReleaseNoteTitle, "tbTelnoNiaUpdateReleaseNoteTitle");
-            this.tbTelnoNiaUpdateReleaseNoteTitle.Name = "tbTelnoNiaUpdateReleaseNoteTitle";
-            this.tbTelnoNiaUpdateReleaseNoteTitle.ReadOnly = true;
+            resources.ApplyResources(this.tbTelnoNiaUpdateReleaseNoteValue, "tbTelnoNiaUpdateReleaseNoteValue");
+            this.tbTelnoNiaUpdateReleaseNoteValue.Name = "tbTelnoNiaUpdateReleaseNoteValue";
+            this.tbTelnoNiaUpdateReleaseNoteValue.ReadOnly = true;
             // 
             // lTelnoNiaUpdateReleaseNoteTitle
             // 
@@ -93,7 +93,7 @@ namespace TelnoNia
 
         private System.Windows.Forms.PictureBox pbLogo;
         private System.Windows.Forms.GroupBox gbTelnoNiaUpdateVersionInfo;
-        private System.Windows.Forms.TextBox tbTelnoNiaUpdateReleaseNoteTitle;
+        private System.Windows.Forms.TextBox tbTelnoNiaUpdateReleaseNoteValue;
         private System.Windows.Forms.Label lTelnoNiaUpdateReleaseNoteTitle;
         private System.Windows.Forms.Label lTelnoNiaUpdateSizeValue;
         private System.Windows.Forms.Label lTelnoNiaUpdateSizeTitle;

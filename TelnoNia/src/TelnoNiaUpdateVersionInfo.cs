@@ -16,7 +16,7 @@ namespace TelnoNia
             // Divides by 1024 twice to convert bytes to megabytes.
             lTelnoNiaUpdateSizeValue.Text = (versionInfo.Size / 1024 / 1024).ToString() + " Mb";
             // Each '\n'-separated piece of the notes becomes one text box line.
-            tbTelnoNiaUpdateReleaseNoteTitle.Lines = versionInfo.Notes.Split('\n');
+            tbTelnoNiaUpdateReleaseNoteValue.Lines = versionInfo.Notes.Split('\n');
         }
 
     }
