@@ -34,7 +34,7 @@ namespace SelvaLin
 
         private void Init()
         {
-            sendDisgnostic = true;
+            sendDiagnostic = true;
             serving = false;
             source = string.Empty;
             folder = string.Empty;
@@ -187,7 +187,7 @@ namespace SelvaLin
         #region Timer
 
         private static Mutex mutex;
-        private bool sendDisgnostic;
+        private bool sendDiagnostic;
         private const int TIMER_INTERVAL = 60000;
         private const int MULTIPLE_LOG_TO_SEND = 5;
 
@@ -217,12 +217,12 @@ namespace SelvaLin
 
         public bool SendDiagnostic
         {
-            set { sendDisgnostic = value; }
+            set { sendDiagnostic = value; }
         }
 
         private void Handle(Object StateObj)
         {
-            if (serving || !sendDisgnostic) return;
+            if (serving || !sendDiagnostic) return;
 
             try
             {

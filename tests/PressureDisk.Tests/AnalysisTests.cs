@@ -35,7 +35,7 @@ namespace PressureDisk.Tests
             d.FLASH = Enumerable.Repeat((byte)0xFF, (int)d.flashSize).ToArray();
             for (int i = 0; i < n; i++)
             {
-                bool rh = (model & 0xF) == 3;
+                bool rh = (model & PressureDiskDevice.DEVICE_MODEL_MASK) == 3;
                 BitConverter.GetBytes((ushort)(rh ? 5958 + i * 10 : 2940 + i)).CopyTo(d.FLASH, i * 4);
                 BitConverter.GetBytes((ushort)(rh ? 8192 + i * 5 : 20000 + 20 * i)).CopyTo(d.FLASH, i * 4 + 2);
             }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PressureDisk.Tests
 {
-    public class ReviewATests
+    public class SetupAndDownloadTests
     {
         // Setup saves a changed language for the next start and tells that a restart is needed.
         [Fact]
