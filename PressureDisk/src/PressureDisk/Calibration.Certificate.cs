@@ -232,7 +232,7 @@ namespace PressureDisk
                 for (i = 0; i < 5; i++)
                 {
                     int j=i;
-                    if ((PDC.Model & 0xf) != 3)
+                    if ((PDC.Model & PressureDiskDevice.DEVICE_MODEL_MASK) != PressureDiskDevice.MODEL_HUMYDISK)
                     {
                         switch (i)
                         {
@@ -266,11 +266,11 @@ namespace PressureDisk
                     {
                         string preText="";
                         
-                        if ((PDC.Model & 0xf) == 3)
+                        if ((PDC.Model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_HUMYDISK)
                         {
                             // The model-3 pressure is truncated to one decimal, e.g. 100.27 prints
                             // "100.2".
-                            preText=((double)(System.Math.Truncate(PDC.PressurePoints[j].Pressure*10)/10)).ToString("##0.0", Nfi);
+                            preText=(System.Math.Truncate(PDC.PressurePoints[j].Pressure*10)/10).ToString("##0.0", Nfi);
                             ValT1 = "office:value=\"" + preText + "\"";
                             ValT2 = "<text:p>" + preText + "</text:p>";
                         }
@@ -297,7 +297,7 @@ namespace PressureDisk
                     {
                         // Temperature at the pressure point is truncated to two decimals for every
                         // model.
-                        string preText=((double)(System.Math.Truncate(PDC.PressurePoints[j].Temperature*100)/100)).ToString("##0.00", Nfi);
+                        string preText=(System.Math.Truncate(PDC.PressurePoints[j].Temperature*100)/100).ToString("##0.00", Nfi);
                         ValT1 = "office:value=\"" + preText + "\"";
                         ValT2 = "<text:p>" + preText + "</text:p>";
                     }
@@ -315,9 +315,9 @@ namespace PressureDisk
                     {
                         string preText="";
 
-                        if ((PDC.Model & 0xf) == 3)
+                        if ((PDC.Model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_HUMYDISK)
                         {
-                            preText=((double)(System.Math.Truncate(PDC.PressurePoints[j].Calibrated*10)/10)).ToString("##0.0", Nfi);
+                            preText=(System.Math.Truncate(PDC.PressurePoints[j].Calibrated*10)/10).ToString("##0.0", Nfi);
                             ValT1 = "office:value=\"" + preText + "\"";
                             ValT2 = "<text:p>" + preText + "</text:p>";
                         }
@@ -342,12 +342,12 @@ namespace PressureDisk
                     {
                         string preText="";
 
-                        if ((PDC.Model & 0xf) == 3)
+                        if ((PDC.Model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_HUMYDISK)
                         {
                            // For model 3, the error is the difference of the truncated tenths, so
                            // it matches the printed columns. For example, 100.27 and 100.04 give
                            // 1002 minus 1000, printed "0.2".
-                           preText=((double)((System.Math.Truncate(PDC.PressurePoints[j].Calibrated*10)-System.Math.Truncate(PDC.PressurePoints[j].Pressure*10))/10)).ToString("#0.0", Nfi);
+                           preText=((System.Math.Truncate(PDC.PressurePoints[j].Calibrated*10)-System.Math.Truncate(PDC.PressurePoints[j].Pressure*10))/10).ToString("#0.0", Nfi);
                            ValT1 = "office:value=\"" + preText + "\"";
                            ValT2 = "<text:p>" + preText + "</text:p>";
                         }
@@ -511,8 +511,7 @@ namespace PressureDisk
                 lVMax.Text = BatteryMax.ToString("#0.000");
                 lVMin.Text = BatteryMin.ToString("#0.000");
                 // The span is the voltage spread seen since monitoring was last toggled.
-                double Value = BatteryMax - BatteryMin;
-                lVMaxMin.Text = Value.ToString("#0.000");
+                lVMaxMin.Text = (BatteryMax - BatteryMin).ToString("#0.000");
             }
             BatteryServing = false;
         }
@@ -632,12 +631,12 @@ namespace PressureDisk
         private void bSerialize_Click(object sender, EventArgs e)
         {
             // A zero result means no usable serial, and nothing is written.
-            uint ui32 = CheckSerial();
-            if (ui32 == 0)
+            uint serial = CheckSerial();
+            if (serial == 0)
                 return;
             // The serial is written to the device memory and then the calibration, after which the
             // form closes.
-            PDD.E2serial = ui32;
+            PDD.E2serial = serial;
             PDD.writeE2ROM();
             PDD.writeCalibration();
             Close(); 
@@ -648,11 +647,9 @@ namespace PressureDisk
         /// </summary>
         private static void dump(double[] v)
         {
-            double z;
-            foreach (double dump in v)
+            foreach (double value in v)
             {
-                z = (double)dump;
-                Console.Write(z);
+                Console.Write(value);
                 Console.Write(" ");
             }
             Console.WriteLine();

@@ -49,9 +49,9 @@ namespace PressureDisk
 
         private void bCYNENIATemperature_Click_1(object sender, EventArgs e)
         {
-            List<CYNENIA.REFERENCE> Instruments = CYNENIA.getReference(CYNENIA.REFERENCE.TYPE.Temperature);
-            if ((Instruments == null) ||
-                (Instruments.Count == 0))
+            List<CYNENIA.REFERENCE> References = CYNENIA.getReference(CYNENIA.REFERENCE.TYPE.Temperature);
+            if ((References == null) ||
+                (References.Count == 0))
             {
                 MessageBox.Show("Nessun Strumento trovato");
                 return;
@@ -59,11 +59,11 @@ namespace PressureDisk
 
             // The first reference is stored before the dialog, so a cancelled choice leaves it in
             // CYNENIATemperatureReference without updating the text boxes.
-            CYNENIATemperatureReference = Instruments[0];
-            if (Instruments.Count > 1)
+            CYNENIATemperatureReference = References[0];
+            if (References.Count > 1)
             {
                 // Here the selector receives only references, with a null instrument list.
-                CYNENIASelector CYNENIASelector = new CYNENIASelector(Instruments, -1, null, -1);
+                CYNENIASelector CYNENIASelector = new CYNENIASelector(References, -1, null, -1);
                 if (CYNENIASelector.ShowDialog() != DialogResult.OK) return;
                 CYNENIATemperatureReference = CYNENIASelector.getSelectedReference();
             }

@@ -102,8 +102,7 @@ namespace PressureDisk
                 dtpCalibrationDate.Value = PDD.E2Calibration;
                 dtpCalibrationDateExpiry.Value = PDD.E2Expiry;
 
-                DIAGNOSTIC d = PDD.getDIAGNOSTIC();
-                UpdateDiagnostic(d);
+                UpdateDiagnostic(PDD.getDIAGNOSTIC());
 
                 // The model is shown as four hex digits because its upper bits are feature flags,
                 // which are read below.
@@ -118,9 +117,9 @@ namespace PressureDisk
                 cbStop.Checked = PDD.Mission.can_stop;
                 // Bits 8, 9 and 10 of the model (256, 512, 1024) mark battery measurement, high
                 // speed and float precision.
-                cbMeasureBattery.Checked = ((PDD.model & 256) != 0);
-                cbHiSpeed.Checked = ((PDD.model & 512) != 0);
-                cbFloatPrecision.Checked = ((PDD.model & 1024) != 0);
+                cbMeasureBattery.Checked = ((PDD.model & PressureDiskDevice.BATTERY_MEASURE) != 0);
+                cbHiSpeed.Checked = ((PDD.model & PressureDiskDevice.HI_SPEED) != 0);
+                cbFloatPrecision.Checked = ((PDD.model & PressureDiskDevice.FLOAT_COUNT) != 0);
                 cbManualStart.Checked = PDD.Mission.can_start_manually;
                 cbCanRecover.Checked = PDD.can_recover;
                 cbRecoverable.Checked = PDD.recover_available;

@@ -501,7 +501,7 @@ namespace PressureDisk
             tbC.Text = 2.5364809e-06.ToString();
             tbD.Text = 5.3216393e-08.ToString();
             // Model bit 0x400 selects the alternative resistor defaults.
-            if ((PDD.model & 0x400) == 0x400)
+            if ((PDD.model & PressureDiskDevice.FLOAT_COUNT) == PressureDiskDevice.FLOAT_COUNT)
             {
                 tbPR.Text = 1.12.ToString();
                 tbCR.Text = 0.44.ToString();

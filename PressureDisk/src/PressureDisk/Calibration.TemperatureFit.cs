@@ -121,7 +121,7 @@ namespace PressureDisk
             PressureDiskMissionControl.Mission lMission = new PressureDiskMissionControl.Mission(PDD);
             // Counts are filled into cData.Points only when matching succeeds. The count boxes are
             // cleared and refilled only in that case.
-            if (cData.FindTemperatureCountData(lMission.Data, 180, (PDD.model & 1024) == 1024))
+            if (cData.FindTemperatureCountData(lMission.Data, 180, (PDD.model & PressureDiskDevice.FLOAT_COUNT) == PressureDiskDevice.FLOAT_COUNT))
             {
 
                 tbCC0.Text = "";
@@ -276,7 +276,7 @@ namespace PressureDisk
             // still use the connected PDD, if there is one.
             PressureDiskMissionControl.Mission lMission = new PressureDiskMissionControl.Mission(new PressureDiskDevice(ofdTXTFile.FileName));
             // With no connected device, the model-bit flag is passed as false.
-            if (cData.FindTemperatureCountData(lMission.Data, 180, PDD != null && (PDD.model & 1024) == 1024))
+            if (cData.FindTemperatureCountData(lMission.Data, 180, PDD != null && (PDD.model & PressureDiskDevice.FLOAT_COUNT) == PressureDiskDevice.FLOAT_COUNT))
             {
                 tbCC0.Text = "";
                 tbCC1.Text = "";
@@ -356,7 +356,7 @@ namespace PressureDisk
 
                 // Model bit 1024 is passed to the fit as a flag. The same bit is tested when
                 // matching counts to reference times.
-                Simplex.SteinhartHartFitI bestFit = new Simplex.SteinhartHartFitI((PDD.model & 1024) == 1024);
+                Simplex.SteinhartHartFitI bestFit = new Simplex.SteinhartHartFitI((PDD.model & PressureDiskDevice.FLOAT_COUNT) == PressureDiskDevice.FLOAT_COUNT);
                 bestFit.counts = new Double[j];
                 bestFit.temperature = new Double[j];
                 for (int i = 0; i < j; i++)
@@ -391,18 +391,18 @@ namespace PressureDisk
             {
                 int j;
                 for (j = 0; j < RT.Length; j++) if (Double.IsNaN(RT[j])) break;
-                Double[] temp = new Double[j];
-                Double[] adcWord = new Double[j];
+                Double[] scaledCounts = new Double[j];
+                Double[] referenceTemps = new Double[j];
                 for (int i = 0; i < j; i++)
                 {
                     // The first array gets counts scaled by 1/32768 (for example 16384 gives 0.5).
                     // The second array gets the reference temperatures.
-                    temp[i] = TC[i] / 32768.0;
-                    adcWord[i] = RT[i];
+                    scaledCounts[i] = TC[i] / 32768.0;
+                    referenceTemps[i] = RT[i];
                 }
                 // The polynomial degree is one less than the point count, capped at 4. For
                 // example, 3 points give degree 2 and 7 points give degree 4.
-                double[] result = ZalnoTec.PT100Fit.calcBestFitPolynomial(temp, adcWord, (j < 5) ? j - 1 : 4);
+                double[] result = ZalnoTec.PT100Fit.calcBestFitPolynomial(scaledCounts, referenceTemps, (j < 5) ? j - 1 : 4);
                 // Coefficients the fit did not return are shown as "0", so boxes from an earlier
                 // fit do not keep stale values.
                 if (result.Length > 0) tbA.Text = result[0].ToString(); else tbA.Text = "0";

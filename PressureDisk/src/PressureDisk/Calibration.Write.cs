@@ -697,17 +697,17 @@ namespace PressureDisk
             NumberFormatInfo nfi = new CultureInfo( "en-US", false ).NumberFormat;
             nfi.NumberDecimalSeparator = ".";
             // The separator is skipped before the first value and added before every later one.
-            Boolean first = false;
+            Boolean needsSeparator = false;
 
             foreach( PressureDiskStat strip in D.Strips )
             {
-                if( first )
+                if( needsSeparator )
                 {
                     CMSB.Append( "," );
                     TMSB.Append( "," );
                 }
 
-                first = true;
+                needsSeparator = true;
 
                 CMSB.Append( strip.AvgPCount.ToString( "##0.00", nfi ) );
                 TMSB.Append( strip.AvgT.ToString( "##0.00", nfi ) );
@@ -857,36 +857,36 @@ namespace PressureDisk
         /// </summary>
         private void bPFile_Click( object sender, EventArgs e )
         {
-            OpenFileDialog fbd = new OpenFileDialog();
+            OpenFileDialog ofd = new OpenFileDialog();
 
-            fbd.CheckFileExists = true;
-            fbd.CheckPathExists = true;
-            fbd.DefaultExt = "DAT";
-            fbd.Filter = "mission files (*.dat)|*.dat";
-            fbd.FilterIndex = 1;
+            ofd.CheckFileExists = true;
+            ofd.CheckPathExists = true;
+            ofd.DefaultExt = "DAT";
+            ofd.Filter = "mission files (*.dat)|*.dat";
+            ofd.FilterIndex = 1;
 
             // When the folder is unset, it defaults to the common application data folder plus the
             // product name.
             if( Properties.Settings.Default.Folder_DAT_PFile.Equals( String.Empty ) )
                 Properties.Settings.Default.Folder_DAT_PFile = Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) + Path.DirectorySeparatorChar + Application.ProductName;
 
-            fbd.InitialDirectory = Properties.Settings.Default.Folder_DAT_PFile;
-            fbd.Multiselect = false;
-            fbd.RestoreDirectory = true;
+            ofd.InitialDirectory = Properties.Settings.Default.Folder_DAT_PFile;
+            ofd.Multiselect = false;
+            ofd.RestoreDirectory = true;
 
-            if( fbd.ShowDialog() != DialogResult.OK )
+            if( ofd.ShowDialog() != DialogResult.OK )
                 return;
 
             // This stores the full file path, not the folder, and compares it with the setting. So
             // nearly every pick triggers a save, and the next dialog starts from the file's path.
-            if( !Path.GetFullPath( fbd.FileName ).Equals( Properties.Settings.Default.Folder_DAT_PFile ) )
+            if( !Path.GetFullPath( ofd.FileName ).Equals( Properties.Settings.Default.Folder_DAT_PFile ) )
             {
-                Properties.Settings.Default.Folder_DAT_PFile = Path.GetFullPath( fbd.FileName );
+                Properties.Settings.Default.Folder_DAT_PFile = Path.GetFullPath( ofd.FileName );
                 Properties.Settings.Default.Save();
             }
 
             // Files are analysed without a process log, unlike device downloads.
-            UNI_EN_13060_10_2 P = new UNI_EN_13060_10_2( fbd.FileName, true , null );
+            UNI_EN_13060_10_2 P = new UNI_EN_13060_10_2( ofd.FileName, true , null );
 
             if( P.ShowDialog() != DialogResult.OK )
                 return;

@@ -53,16 +53,16 @@ namespace PressureDisk
         {
             if (!first)
             {
-                bool define = false;
+                bool outOfTolerance = false;
                 foreach (Control c in flpMain.Controls)
                 {
                     if (c is ucReferenceCheck)
                     {
                         // A NaN delta compares false against 1, so it is tested on its own.
-                        if (double.IsNaN(((ucReferenceCheck)c).ReferenceDelta) || Math.Abs(((ucReferenceCheck)c).ReferenceDelta) > 1) define = true;
+                        if (double.IsNaN(((ucReferenceCheck)c).ReferenceDelta) || Math.Abs(((ucReferenceCheck)c).ReferenceDelta) > 1) outOfTolerance = true;
                     }
                 }
-                if (define)
+                if (outOfTolerance)
                     if (MessageBox.Show("Reference error respect to measured value greater than 1 Celsius degree. Continue?", "WARNING!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes) return;
             }
 

@@ -214,7 +214,7 @@ namespace PressureDisk
         {
             get
             {
-                return (Model & 0xF) == 3;
+                return (Model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_HUMYDISK;
             }
         }
 

@@ -643,8 +643,7 @@ namespace PressureDisk
         // This scales the pressure reading by the ratio of the reference reading at 20 °C to the
         // current temperature reading, to refer it to 20 °C. A temperature count of 0 makes the
         // result infinite.
-        double r = ((double)ADC_pres * Ref_20deg) / ADC_temp;
-        return r;
+        return ((double)ADC_pres * Ref_20deg) / ADC_temp;
       }
 
       double ComputePressure_Pirani(UInt16 ADC_pres, UInt16 ADC_temp)
@@ -1266,7 +1265,7 @@ namespace PressureDisk
 
       // This is the BATTERY_MEASURE bit. Without it, the device is not asked and the level stays
       // NaN.
-      if ((model & (0x100)) == 0)
+      if ((model & BATTERY_MEASURE) == 0)
         return false;
 
       SolnoRel.packet SENT = new SolnoRel.packet();
@@ -1705,7 +1704,7 @@ namespace PressureDisk
         if ((model & DECIMAL_COUNT) == DECIMAL_COUNT)
           return (((float)counts / 10.0f - 274.0f));
         if ((model & FLOAT_COUNT) == FLOAT_COUNT)
-          c = (float)(float)new ZalnoTec.TinyPositiveFloat(counts);
+          c = (float)new ZalnoTec.TinyPositiveFloat(counts);
         // A zero parallel resistor marks an RTD calibration even on a serial that says NTC.
         if (sensorFromSerial(this.serial) == SENSOR.PT || parallelResistor == 0.0f)
           return countsToCelsiusRTD(c);
@@ -1741,7 +1740,7 @@ namespace PressureDisk
       {
         float c = (float)counts;
         if ((model & FLOAT_COUNT) == FLOAT_COUNT)
-          c = (float)(float)new ZalnoTec.TinyPositiveFloat(counts);
+          c = (float)new ZalnoTec.TinyPositiveFloat(counts);
         if (sensorFromSerial(this.serial) == SENSOR.PT || parallelResistor == 0.0f)
           return countsToCelsiusRTD(c) + 273.15f;
         return countsToCelsiusNTC(c) + 273.15f;
@@ -2256,12 +2255,12 @@ namespace PressureDisk
     public bool isHumyDisk
     {
       // The low nibble of the model word is the model code, and 3 means RHTemp.
-      get { return ((model & 0x0f) == MODEL_HUMYDISK); }
+      get { return ((model & DEVICE_MODEL_MASK) == MODEL_HUMYDISK); }
     }
 
     public bool isPirani
     {
-      get { return ((model & 0x0f) == MODEL_PIRANI); }
+      get { return ((model & DEVICE_MODEL_MASK) == MODEL_PIRANI); }
     }
 
     public bool RHTempUseTCalibration()
@@ -2292,8 +2291,7 @@ namespace PressureDisk
       {
         // Newton-Raphson runs within -140..140 to 1e-8 with at most 100 iterations. Failure to
         // converge returns NaN.
-        double r = MathNet.Numerics.RootFinding.NewtonRaphson.FindRoot(f, fd, -140, 140, 1e-8, 100);
-        return r;
+        return MathNet.Numerics.RootFinding.NewtonRaphson.FindRoot(f, fd, -140, 140, 1e-8, 100);
       }
       catch (Exception)
       {
@@ -2462,7 +2460,7 @@ namespace PressureDisk
 
       R.FirstOn = first.When;
 
-      double sumTimeCount = 0, sumCount = 0, NTCT;
+      double sumTempCount = 0, sumPressureCount = 0, NTCT;
 
       while (first.When < To)
       {
@@ -2491,10 +2489,10 @@ namespace PressureDisk
 
         float tc = first.TC;
         if ((model & FLOAT_COUNT) == FLOAT_COUNT)
-          tc = (float)(float)new ZalnoTec.TinyPositiveFloat((UInt16)tc);
+          tc = (float)new ZalnoTec.TinyPositiveFloat((UInt16)tc);
 
-        sumTimeCount += tc;
-        sumCount += first.PC;
+        sumTempCount += tc;
+        sumPressureCount += first.PC;
 
         if (R.MinTCount > tc)
           R.MinTCount = tc;
@@ -2521,8 +2519,8 @@ namespace PressureDisk
         R.AvgT /= R.LogCount;
         R.AvgP /= R.LogCount;
         R.AvgTT /= R.LogCount;
-        R.AvgTCount = (float)(sumTimeCount / R.LogCount);
-        R.AvgPCount = (UInt16)(sumCount / R.LogCount);
+        R.AvgTCount = (float)(sumTempCount / R.LogCount);
+        R.AvgPCount = (UInt16)(sumPressureCount / R.LogCount);
         // MidOn carries the span between the first and last sample as a DateTime counted from year
         // 1, not a point in time.
         R.MidOn = new DateTime((R.LastOn - R.FirstOn).Ticks);

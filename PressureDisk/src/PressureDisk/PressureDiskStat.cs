@@ -66,7 +66,7 @@ namespace PressureDisk
         {
             PressureDiskStat m = (PressureDiskStat)obj;
             if (Math.Abs(m.AvgT - this.AvgT) > 5)
-                return this.AvgT.CompareTo(((PressureDiskStat)obj).AvgT);
+                return this.AvgT.CompareTo(m.AvgT);
             else
                 return this.AvgP.CompareTo(m.AvgP);
         }

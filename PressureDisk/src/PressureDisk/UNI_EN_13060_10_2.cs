@@ -821,38 +821,38 @@ namespace PressureDisk
         private void fentanor(string filename)
         {
             string ext = "PE2";
-            if ((PDD as PressureDiskDevice).isHumyDisk) ext = "RE2";
+            if (PDD.isHumyDisk) ext = "RE2";
 
-            #region rZYSettings
+            #region Open dialog
 
-            OpenFileDialog rZYSettings = new OpenFileDialog();
-            rZYSettings.CheckFileExists = true;
-            rZYSettings.CheckPathExists = true;
-            rZYSettings.DefaultExt = ext;
-            rZYSettings.FileName = PDD.serial.ToString("0000000000") + "_*." + ext;
-            rZYSettings.Filter = ext + " files (*." + ext + ")|*." + ext + "|All files (*.*)|*.*";
-            rZYSettings.FilterIndex = 0;
-            rZYSettings.InitialDirectory = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), System.Windows.Forms.Application.ProductName);
-            rZYSettings.Multiselect = false;
-            rZYSettings.RestoreDirectory = true;
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.CheckPathExists = true;
+            ofd.DefaultExt = ext;
+            ofd.FileName = PDD.serial.ToString("0000000000") + "_*." + ext;
+            ofd.Filter = ext + " files (*." + ext + ")|*." + ext + "|All files (*.*)|*.*";
+            ofd.FilterIndex = 0;
+            ofd.InitialDirectory = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), System.Windows.Forms.Application.ProductName);
+            ofd.Multiselect = false;
+            ofd.RestoreDirectory = true;
 
             #endregion
 
-            if (rZYSettings.ShowDialog() != DialogResult.OK) return;
+            if (ofd.ShowDialog() != DialogResult.OK) return;
 
             try
             {
                 Stream stream = null;
-                if ((stream = new FileStream(rZYSettings.FileName, FileMode.Open)) != null)
+                if ((stream = new FileStream(ofd.FileName, FileMode.Open)) != null)
                 {
                     using (stream)
                     {
                         // The selected file overwrites the device's E2ROM buffer up to its length,
                         // and the device is then saved next to the mission file with a ".fentanor.DAT"
                         // suffix.
-                        stream.Read((PDD as PressureDiskDevice).E2ROM, 0, (PDD as PressureDiskDevice).E2ROM.Length);
+                        stream.Read(PDD.E2ROM, 0, PDD.E2ROM.Length);
                     }
-                    (PDD as PressureDiskDevice).Save(filename + ".fentanor.DAT");
+                    PDD.Save(filename + ".fentanor.DAT");
                 }
             }
             catch (Exception ex)
@@ -877,7 +877,7 @@ namespace PressureDisk
             chart1.Series["Series2"] = mission.chart1.Series[1];
             // Series3 is taken from the mission chart only when Mission.Set kept it (Pirani with
             // flag bit 0x40); otherwise the empty designer series is dropped, as Mission.Set does.
-            if (PDD.isPirani && (PDD.Mission.flags & 0x40) != 0) chart1.Series["Series3"] = mission.chart1.Series[2];
+            if (PDD.isPirani && (PDD.Mission.flags & PressureDiskMission.ACQ_FLAG_CALIB) != 0) chart1.Series["Series3"] = mission.chart1.Series[2];
             else chart1.Series.Remove(chart1.Series["Series3"]);
 
             // Statistics and the strip list need more than two points. Otherwise both stay null,
@@ -1016,8 +1016,8 @@ namespace PressureDisk
                 tcMain.SelectedTab = tpAnalysis;
                 // This assumes the run has at least one reading. The index of the last point comes
                 // from the Series1 point count, not from PDD.totalAcq.
-                DateTime minWhen = (PDD).getLoggedReading(0).When;
-                DateTime maxWhen = (PDD).getLoggedReading((ushort)(chart1.Series["Series1"].Points.Count - 1)).When;
+                DateTime minWhen = PDD.getLoggedReading(0).When;
+                DateTime maxWhen = PDD.getLoggedReading((ushort)(chart1.Series["Series1"].Points.Count - 1)).When;
 
                 foreach (PressureCalib.Process.AVERAGE[][] v1x in ProcessLog.data)
                 foreach (PressureCalib.Process.AVERAGE[] v0x in v1x)
@@ -1033,18 +1033,18 @@ namespace PressureDisk
                     // The averaging window is trimmed asymmetrically: 1/20 of its length is
                     // dropped at the start and 1/5 at the end. For a 100 s window, 5 s are cut
                     // from the start and 20 s from the end, leaving 75 s.
-                    double sensm = (v0x[1].last - v0x[1].first).TotalSeconds;
-                    DateTime pStart = v0x[1].first.AddSeconds(sensm / 20);
-                    DateTime pEnd = v0x[1].last.AddSeconds(-sensm / 5);
+                    double windowSeconds = (v0x[1].last - v0x[1].first).TotalSeconds;
+                    DateTime pStart = v0x[1].first.AddSeconds(windowSeconds / 20);
+                    DateTime pEnd = v0x[1].last.AddSeconds(-windowSeconds / 5);
                     
                     // AddStrip stores the current PDS in the strip's Tag, so PDS must be computed
                     // for this window before AddStrip is called.
-                    PDS = (PDD as PressureDiskDevice).GetStat(pStart, pEnd);
+                    PDS = PDD.GetStat(pStart, pEnd);
                     AddStrip(pStart, (pEnd - pStart).TotalSeconds);
                 }
             }
 
-            if ((PDD as PressureDiskDevice).isHumyDisk)
+            if (PDD.isHumyDisk)
             {
                 chart1.ChartAreas[0].AxisY2.Title = locRM.GetString("sHumidity") + " [" + locRM.GetString("sRH") + "]";
                 dataGridViewTextBoxColumn1.HeaderText = "Min [ADC/%RH]";
@@ -1108,9 +1108,9 @@ namespace PressureDisk
             // GetStat is always called with the earlier time first, because a drag from right to
             // left gives a start after the end.
             if (dtStart < dtEnd)
-                PDS = (PDD as PressureDiskDevice).GetStat(dtStart, dtEnd);
+                PDS = PDD.GetStat(dtStart, dtEnd);
             else
-                PDS = (PDD as PressureDiskDevice).GetStat(dtEnd, dtStart);
+                PDS = PDD.GetStat(dtEnd, dtStart);
 
             PressureDiskStatistics.Set(PDS, PDD.model);
         }
@@ -1193,7 +1193,7 @@ namespace PressureDisk
 
                 // Only pressure devices are sorted. Humidity strips keep the order in which they
                 // were added.
-                if (!((PDD as PressureDiskDevice).isHumyDisk))
+                if (!(PDD.isHumyDisk))
                 Strips.Sort(CompareByTemperature);
             }
         }
@@ -1365,7 +1365,7 @@ namespace PressureDisk
                                 double Z = (nxt.AvgPCount - cur.AvgPCount) / dP[i];
                                 // For these two model codes the slope is scaled by 100000 before
                                 // it is tabulated.
-                                if (((PDD as PressureDiskDevice).model & 0xf) == 0x2 || ((PDD as PressureDiskDevice).model & 0xf) == 0x7) Z *= 100000;
+                                if ((PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK || (PDD.model & PressureDiskDevice.DEVICE_MODEL_MASK) == PressureDiskDevice.MODEL_PRESSUREDISK05) Z *= 100000;
                                 if (Z < cmi[j]) cmi[j] = Z;
                                 if (Z > cmm[j]) cmm[j] = Z;
                                 cmu[j] += Z;
@@ -1409,9 +1409,9 @@ namespace PressureDisk
                 DateTime che = chs.AddSeconds(chart1.ChartAreas[0].AxisX.StripLines[i].StripWidth);
 
                 if (chs < che)
-                    PDS = (PDD as PressureDiskDevice).GetStat(chs, che);
+                    PDS = PDD.GetStat(chs, che);
                 else
-                    PDS = (PDD as PressureDiskDevice).GetStat(che, chs);
+                    PDS = PDD.GetStat(che, chs);
 
                 chart1.ChartAreas[0].AxisX.StripLines[i].Tag = PDS;
             }
@@ -1431,9 +1431,9 @@ namespace PressureDisk
                 DateTime che = chs.AddSeconds(chart1.ChartAreas[0].AxisX.StripLines[i].StripWidth);
 
                 if (chs < che)
-                    PDS = (PDD as PressureDiskDevice).GetStat(chs, che);
+                    PDS = PDD.GetStat(chs, che);
                 else
-                    PDS = (PDD as PressureDiskDevice).GetStat(che, chs);
+                    PDS = PDD.GetStat(che, chs);
 
                 chart1.ChartAreas[0].AxisX.StripLines[i].Tag = PDS;
             }
@@ -1532,12 +1532,12 @@ namespace PressureDisk
             ZalnoTec.RotronicFile rFile = new RotronicFile(files);
 
            
-            DateTime minWhen = (PDD).getLoggedReading(0).When;
-            DateTime maxWhen = (PDD).getLoggedReading((ushort)(chart1.Series["Series1"].Points.Count - 1)).When;
+            DateTime minWhen = PDD.getLoggedReading(0).When;
+            DateTime maxWhen = PDD.getLoggedReading((ushort)(chart1.Series["Series1"].Points.Count - 1)).When;
 
             if (!rFile.Load(minWhen, maxWhen)) return;
 
-            TimeSpan fqcs1 = (PDD).getLoggedReading(1).When - (PDD).getLoggedReading(0).When;
+            TimeSpan logInterval = PDD.getLoggedReading(1).When - PDD.getLoggedReading(0).When;
             lvData.SuspendLayout();
             try
             {
@@ -1578,7 +1578,7 @@ namespace PressureDisk
                     // A reference point counts as matching a reading when it falls within half the
                     // logging interval of that reading. The interval is taken from the first two
                     // readings, so the run needs at least two.
-                    if (rFile.points[pidx].when < cWhen.AddSeconds(-fqcs1.TotalSeconds / 2))
+                    if (rFile.points[pidx].when < cWhen.AddSeconds(-logInterval.TotalSeconds / 2))
                     {
                         // Seven placeholder cells keep the columns aligned with the seven headers
                         // added above, for rows that have no reference point.
@@ -1591,7 +1591,7 @@ namespace PressureDisk
                         }
                     }
                     else
-                        if (rFile.points[pidx].when < cWhen.AddSeconds(fqcs1.TotalSeconds / 2))
+                        if (rFile.points[pidx].when < cWhen.AddSeconds(logInterval.TotalSeconds / 2))
                         {
                             lvsi = new ListViewItem.ListViewSubItem();
                             lvsi.Text = rFile.points[pidx].when.ToString();
@@ -1625,7 +1625,7 @@ namespace PressureDisk
                             lvData.Items[lvi].SubItems.Add((uh - rFile.points[pidx].humidity).ToString("##0.00"));
 
 
-                            while ((pidx < rFile.points.Count) && (rFile.points[pidx].when < cWhen.AddSeconds(fqcs1.TotalSeconds / 2))) pidx++;
+                            while ((pidx < rFile.points.Count) && (rFile.points[pidx].when < cWhen.AddSeconds(logInterval.TotalSeconds / 2))) pidx++;
                         }
                         else
                         {

@@ -93,9 +93,8 @@ namespace PressureDisk
                     // tried.
                     break;
                 }
-                UInt16 pdp = pdl.TC;
                 double temperature = pdl.T;
-                double value = (double)pdp;
+                double value = pdl.TC;
                 if (pdl.When >= tempWhen && pdl.When <= when1)
                 {
                     chart1.Series[0].Points.AddXY(pdl.When.ToOADate(), value);
