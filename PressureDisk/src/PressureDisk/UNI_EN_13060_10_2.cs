@@ -1496,13 +1496,14 @@ namespace PressureDisk
                 }
 
                 xlsx.Save(sfd.FileName);
+
+                Cursor = Cursors.Default;
+                MessageBox.Show(locRM.GetString("sSavedTo") + sfd.FileName, locRM.GetString("sInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            finally
+            catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                // This message sits in finally, so it is shown even when saving threw an
-                // exception.
-                MessageBox.Show(locRM.GetString("sSavedTo") + sfd.FileName, locRM.GetString("sInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ex.Message, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
