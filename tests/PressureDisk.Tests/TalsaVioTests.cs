@@ -161,6 +161,24 @@ namespace PressureDisk.Tests
             Assert.Equal(new[] { "800000001" }, TalsaVio.TalsaVio.Load(file).Calibrations.Select(c => c.Serial));
         }
 
+        [Fact]
+        public void DeletingTheLastLinearizationSelectsTheOneLeftThenNothing()
+        {
+            Linearization temperature = new Linearization { Channel = 0, Unit = new TalsaVio.TalsaVio.UNIT("°C", "Temperature", "0.00") };
+            Linearization pressure = new Linearization { Channel = 1, Unit = new TalsaVio.TalsaVio.UNIT("Pa", "Pressure", "0") };
+            ucLinearization control = new ucLinearization();
+            new Form { Controls = { control } }.Show();
+            control.Set(new List<Linearization> { temperature, pressure }, null);
+            ComboBox channel = Find<ComboBox>(control, "cbChannel");
+            Call(control, "bDeleteLinearization_Click");
+            Assert.Same(temperature, control.Get().Single());
+            Assert.Same(temperature, channel.SelectedItem);
+            Call(control, "bDeleteLinearization_Click");
+            Assert.Empty(control.Get());
+            Assert.Null(channel.SelectedItem);
+            Assert.False(Find<Button>(control, "bDeleteLinearization").Enabled);
+        }
+
         static void Drop(ucCalibration panel, string record, string file, DragDropEffects expected)
         {
             DragEventArgs e = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);

@@ -407,6 +407,9 @@ namespace TalsaVio
             this.linearizations.Remove((Linearization)this.cbChannel.SelectedItem);
             this.cbChannel.DataSource = null;
             this.linearizations.Sort();
+            // The binding context still holds the removed entry's position, which may now be past
+            // the end of the list; Refresh brings it back within the list before rebinding.
+            ((CurrencyManager)this.cbChannel.BindingContext[this.linearizations]).Refresh();
             this.cbChannel.DataSource = this.linearizations;
             this.cbChannel.SelectedItem =  (linearizations!=null && linearizations.Count>0) ? linearizations[linearizations.Count - 1] : null;
             this.cbChannel_SelectedIndexChanged(null, null);
