@@ -118,6 +118,8 @@ namespace PressureDisk.Tests
                 ListBox pressures = Field<ListBox>(f, "lbPressures"), temperatures = Field<ListBox>(f, "lbTemperatures");
                 pressures.Items.Clear(); pressures.Items.AddRange(new object[] { "1", "2", "3" });
                 temperatures.Items.Clear(); temperatures.Items.AddRange(new object[] { "121", "134" });
+                // Without a selection on the chart, Add strip adds nothing.
+                Call(f, "AddStrip_Click", null, EventArgs.Empty);
                 for (int i = 0; i < 6; i++)
                 {
                     Select(f, 10 + 60 * i, 40 + 60 * i);

@@ -137,6 +137,13 @@ namespace PressureDisk.Tests
                     foreach (double p in pressure)
                         Assert.InRange(fitted.countsToPascal((float)Count(p, t), (float)(t + 273.15)) - p, -200, 200);
                 Assert.Equal(25, Field<PressureDiskCertificate>(form, "PDC").PressurePoints.Count);
+
+                // Three temperatures are too few for the cubic in temperature: nothing is fitted.
+                var rows = (BindingSource)Field<DataGridView>(form, "dgvPressureVsTemperature").DataSource;
+                ((MatrixRow)rows[4]).Temperature = ((MatrixRow)rows[5]).Temperature = double.NaN;
+                string a0 = Text(form, "tbA0");
+                Call(form, "bPCalibrate_Click", null, EventArgs.Empty);
+                Assert.Equal(a0, Text(form, "tbA0"));
             }
         }
 
@@ -184,7 +191,7 @@ namespace PressureDisk.Tests
         {
             string dir = Folder();
             string template = Path.Combine(Path.GetDirectoryName(typeof(Calibration).Assembly.Location), "templates", "Certificate.ods");
-            var PDC = new PressureDiskCertificate(1500110042) { Instrument = "PressureDisk", Technician = "Mario Rossi", CalibrationDate = new DateTime(2026, 12, 13, 15, 4, 5) };
+            var PDC = new PressureDiskCertificate(1500110042) { Instrument = "PressureDisk", Technician = "Rossi & Bianchi <lab>", CalibrationDate = new DateTime(2026, 12, 13, 15, 4, 5) };
             PDC.TemperaturePoints.Add(new PressureDiskCertificate.TemperaturePoint(DateTime.Now, 121.456, 30000) { Calibrated = 121.5 });
             Assert.True(Calibration.GenerateCertificate(dir, PDC, template, false));
 
@@ -195,7 +202,8 @@ namespace PressureDisk.Tests
                 content = reader.ReadToEnd();
             Assert.Contains("<text:p>PressureDisk</text:p>", content);
             Assert.Contains("<text:p>1500110042</text:p>", content);
-            Assert.Contains("<text:p>Mario Rossi</text:p>", content);
+            Assert.Contains("<text:p>Rossi &amp; Bianchi &lt;lab&gt;</text:p>", content);
+            new System.Xml.XmlDocument().LoadXml(content);
             Assert.Contains("office:value=\"121.45\"", content);
             Assert.Contains("<text:p>0.05</text:p>", content);
             Assert.DoesNotContain("VF", content);
@@ -214,6 +222,9 @@ namespace PressureDisk.Tests
                 Call(form, "bWrite_Click", null, EventArgs.Empty);
                 Assert.NotEqual("", Field<ErrorProvider>(form, "epError").GetError(Field<TextBox>(form, "tbB0")));
                 Assert.Equal(before, PDD.B1);
+                Set(form, "tbTemperatureSeparation", "abc");
+                Call(form, "bPressureCalib_Click", null, EventArgs.Empty);
+                Assert.NotEqual("", Field<ErrorProvider>(form, "epError").GetError(Field<TextBox>(form, "tbTemperatureSeparation")));
             }
         }
 
@@ -398,30 +409,59 @@ namespace PressureDisk.Tests
             }
         }
 
-        [Fact]
-        public void TemperatureFromFileTakesTheMissionCountsAtTheReferenceTimes()
+        private static readonly DateTime start = new DateTime(2026, 12, 13, 10, 0, 0);
+        private static string At(int t) => start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
+
+        /// <summary>Saves a mission of 600 samples a second apart from start; sample i holds tc(i) and pc(i).</summary>
+        private static string Mission(string dir, Func<int, ushort> tc, Func<int, ushort> pc)
         {
-            string dir = Folder(), txt = Path.Combine(dir, "reference.txt");
-            var start = new DateTime(2026, 12, 13, 10, 0, 0);
             var mission = new PressureDiskDevice((ushort)0x802) { serial = 1234567, e2romSize = 1024, flashSize = 4 * 600 + 64 };
             mission.E2ROM = new byte[mission.e2romSize];
             mission.coeffsToE2ROM();
             mission.FLASH = Enumerable.Repeat((byte)0xFF, (int)mission.flashSize).ToArray();
             for (int i = 0; i < 600; i++)
             {
-                BitConverter.GetBytes((ushort)(30000 + i)).CopyTo(mission.FLASH, i * 4);
-                BitConverter.GetBytes((ushort)20000).CopyTo(mission.FLASH, i * 4 + 2);
+                BitConverter.GetBytes(tc(i)).CopyTo(mission.FLASH, i * 4);
+                BitConverter.GetBytes(pc(i)).CopyTo(mission.FLASH, i * 4 + 2);
             }
             mission.Mission.epoch = start;
             mission.Mission.period = 1;
-            string dat = mission.Save(dir);
-            Func<int, string> at = t => start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
-            File.WriteAllLines(txt, new[] { at(100) + ";121.5", at(400) + ";134.25" });
+            return mission.Save(dir);
+        }
+
+        [Fact]
+        public void TemperatureFromFileTakesTheMissionCountsAtTheReferenceTimes()
+        {
+            string dir = Folder(), txt = Path.Combine(dir, "reference.txt");
+            string dat = Mission(dir, i => (ushort)(30000 + i), i => 20000);
+            File.WriteAllLines(txt, new[] { At(100) + ";121.5", At(400) + ";134.25" });
             using (Calibration form = Open(Device()))
             {
                 Files(() => Call(form, "bCFile_Click", null, EventArgs.Empty), txt, dat);
                 Assert.Equal(new[] { "121.500", "134.250", "" }, new[] { "tbTR0", "tbTR1", "tbTR2" }.Select(b => Text(form, b)));
                 Assert.Equal(new[] { "30100", "30400" }, new[] { "tbCC0", "tbCC1" }.Select(b => Text(form, b)));
+            }
+        }
+
+        // A Pirani reference file with fewer points than the last one leaves no measured pressure
+        // of the last file beside the new counts, in the Pirani nor in the LPS table.
+        [Fact]
+        public void PiraniFromFileShowsOnlyTheMeasuredPressuresOfThisFile()
+        {
+            string dir = Folder(), many = Path.Combine(dir, "many.txt"), few = Path.Combine(dir, "few.txt");
+            // Even samples are Pirani counts, odd ones LPS counts (bit 15 set).
+            string dat = Mission(dir, i => 20000, i => (ushort)(i % 2 == 0 ? 2000 + i : 0x8000 + i));
+            File.WriteAllLines(many, new[] { At(100) + ";10", At(200) + ";20", At(101) + ";100", At(201) + ";200" });
+            File.WriteAllLines(few, new[] { At(300) + ";30", At(301) + ";300" });
+            using (Calibration form = Open(Device()))
+            {
+                Field<TabControl>(form, "tcPirani").SelectedIndex = 1;
+                Files(() => Call(form, "bPirFile_Click", null, EventArgs.Empty), many, dat);
+                Assert.NotEqual("", Text(form, "tbPM1"));
+                Assert.NotEqual("", Text(form, "tbLpsM1"));
+                Files(() => Call(form, "bPirFile_Click", null, EventArgs.Empty), few, dat);
+                Assert.Equal(new[] { "2300", "", "" }, new[] { "tbPCnt0", "tbPCnt1", "tbPM1" }.Select(b => Text(form, b)));
+                Assert.Equal(new[] { "", "" }, new[] { "tbLpsCnt1", "tbLpsM1" }.Select(b => Text(form, b)));
             }
         }
     }

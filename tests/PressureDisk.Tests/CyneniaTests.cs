@@ -105,11 +105,14 @@ namespace PressureDisk.Tests
             using (var timer = new Timer { Interval = 100 })
             {
                 call(form, "Calibration_Load", EventArgs.Empty);
-                // The selector shows with more than one record: the second one is picked.
+                // The selector shows with more than one record: the second one is picked, and on
+                // a second try the selector is cancelled, which keeps it.
+                bool cancel = false;
                 timer.Tick += (s, e) =>
                 {
                     var selector = Application.OpenForms.OfType<CYNENIASelector>().FirstOrDefault();
                     if (selector == null) return;
+                    if (cancel) { selector.Close(); return; }
                     var list = (ListBox)selector.Controls.Find("lbInstrument", true)[0];
                     list.SelectedItem = list.Items.Cast<CYNENIA.INSTRUMENT>().Single(i => i.Id == picked);
                     ((Button)selector.Controls.Find("bOk", true)[0]).PerformClick();
@@ -119,6 +122,11 @@ namespace PressureDisk.Tests
                 timer.Stop();
                 Assert.Equal(tag + "B", ((ucCYNENIAInstrument)field(form, "ucCYNENIATemperatureInstrument")).Get().Serial);
                 Assert.Equal("Fluke Bath 9143 S/N " + tag + "B", ((TextBox)field(form, "tbTemperatureSystem")).Text);
+                cancel = true;
+                timer.Start();
+                call(form, "bCertificateTemperatureInstrument_Click", EventArgs.Empty);
+                timer.Stop();
+                Assert.Equal(picked, ((CYNENIA.INSTRUMENT)field(form, "CYNENIATemperatureInstrument")).Id);
                 call(form, "Calibration_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
             try

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SolnoRel;
 using Xunit;
@@ -92,6 +93,29 @@ namespace PressureDisk.Tests
         {
             PressureDiskDevice pdd = new PressureDiskDevice(Over(f => new byte[] { 0x02, 0, 1, 0x31, 0, 0, 0, 0, 0xCE }));
             Assert.Equal(PressureDiskDevice.VelvirexMissionFlags.READ_FAILURE, pdd.stopMission());
+        }
+
+        // A block whose reply is lost is written again under its own sequence, so the E2ROM and
+        // the calibration area receive the whole image, each block at its place.
+        [Fact]
+        public void TimedOutBlockIsWrittenAgainUnderItsOwnSequence()
+        {
+            byte[] e2rom = new byte[1024], calibration = new byte[256];
+            int exchanges = 0;
+            PressureDiskDevice pdd = new PressureDiskDevice(Over(f =>
+            {
+                if (++exchanges == 2 || exchanges == 19) return new byte[0];
+                int sequence = f[6] | f[7] << 8;
+                if (f[3] == 0x12) Array.Copy(f, 8, calibration, (sequence - 0x55aa) * 64, 64);
+                else Array.Copy(f, 8, e2rom, sequence * 64, 64);
+                return new byte[] { 0x02, 0, 1, f[3], 0, 0, f[6], f[7], (byte)-(1 + f[3] + f[6] + f[7]) };
+            })) { e2romSize = 1024, E2ROM = new byte[1024] };
+            typeof(PressureDiskDevice).GetField("version", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(pdd, (ushort)0x0306);
+            for (int i = 0; i < 1024; i++) pdd.E2ROM[i] = (byte)(i * 7);
+            Assert.True(pdd.writeE2ROM());
+            Assert.True(pdd.writeCalibration());
+            Assert.Equal(pdd.E2ROM, e2rom);
+            Assert.Equal(pdd.E2ROM.Take(256), calibration);
         }
 
         [Fact]

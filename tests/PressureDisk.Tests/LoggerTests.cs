@@ -116,6 +116,19 @@ namespace PressureDisk.Tests
             Directory.Delete(dir, true);
         }
 
+        // Reply bytes left unread when the link closes are not handed out in the next session.
+        [Fact]
+        public void ReopenedLinkHasNoBytesOfTheLastSession()
+        {
+            foreach (byte x in new byte[] { 0x02, 0, 255, 0x31, 0, 0, 7, 0, 0xC9 }) usb.putByte(x);
+            byte b = 0;
+            for (int i = 0; i < 40 && b != 0x02; i++) usb.getByte(ref b);
+            Assert.Equal(0x02, b);
+            usb.close();
+            Assert.True(usb.open(Array.FindIndex(usb.listDevices(), name => name.StartsWith("SDI")), 9600));
+            Assert.False(usb.getByte(ref b));
+        }
+
         [Fact]
         public void LetterInPeriodFieldDoesNotConfirmStart()
         {

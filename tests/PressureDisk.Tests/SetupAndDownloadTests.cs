@@ -66,5 +66,26 @@ namespace PressureDisk.Tests
             Assert.True(signal.stopped.Wait(5000));
             Assert.Equal(PressureDiskDevice.DOWNLOAD_STATUS.DNL_ERROR, pdd.DownloadStatus);
         }
+
+        // A logger with nothing recorded is downloaded at once, and says so itself: a form thread
+        // that waits on the status never receives the worker's completion.
+        [Fact]
+        public void EmptyDownloadIsDoneWithoutTheWorkersCompletion()
+        {
+            var pdd = new PressureDiskDevice(new SolnoRel.communication()) { totalAcq = 0, flashSize = 4 };
+            SynchronizationContext before = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                pdd.StartDownload();
+                for (int i = 0; i < 100 && pdd.DownloadStatus == PressureDiskDevice.DOWNLOAD_STATUS.DNL_RUNNING; i++)
+                    Thread.Sleep(50);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(before);
+            }
+            Assert.Equal(PressureDiskDevice.DOWNLOAD_STATUS.DNL_DONE, pdd.DownloadStatus);
+        }
     }
 }

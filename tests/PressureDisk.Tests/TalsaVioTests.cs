@@ -149,6 +149,9 @@ namespace PressureDisk.Tests
             Assert.Equal(new object[] { 0, "°C" }, new object[] { humidity.Ranges[0].Channel, humidity.Ranges[0].Unit.Unit });
             Assert.Equal(43, saved.Calibrate(new[] { 50.0, 40.0 }, 1));
             Assert.Equal(40, saved.Calibrate(new[] { 95.0, 40.0 }, 1));
+            // Between two points a reading is interpolated, the highest point included.
+            humidity.Points.Add(new TalsaVio.TalsaVio.Point(60, 64));
+            Assert.Equal(64, humidity.Calibrate(60.0));
 
             using (Corrections corrections = new Corrections())
             {

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
+using System.Security;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ICSharpCode.SharpZipLib.Zip;
@@ -84,19 +85,19 @@ namespace PressureDisk
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFBath</text:p>";
-                Tag2 = "<text:p>" + PDC.TemperatureSystem + "</text:p>";
+                Tag2 = "<text:p>" + SecurityElement.Escape(PDC.TemperatureSystem) + "</text:p>";
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFThermometer</text:p>";
-                Tag2 = "<text:p>" + PDC.TemperatureReference+ " " + PDC.TemperatureSIT + "</text:p>";
+                Tag2 = "<text:p>" + SecurityElement.Escape(PDC.TemperatureReference)+ " " + SecurityElement.Escape(PDC.TemperatureSIT) + "</text:p>";
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFChamber</text:p>";
-                Tag2 = "<text:p>" + PDC.PressureSystem + "</text:p>";
+                Tag2 = "<text:p>" + SecurityElement.Escape(PDC.PressureSystem) + "</text:p>";
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFPressure</text:p>";
-                Tag2 = "<text:p>" + PDC.PressureReference + " " + PDC.PressureSIT + "</text:p>";
+                Tag2 = "<text:p>" + SecurityElement.Escape(PDC.PressureReference) + " " + SecurityElement.Escape(PDC.PressureSIT) + "</text:p>";
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFCalibrationDate</text:p>";
@@ -112,7 +113,7 @@ namespace PressureDisk
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
 
                 Tag1 = "<text:p>VFOperator</text:p>";
-                Tag2 = "<text:p>" + PDC.Technician + "</text:p>";
+                Tag2 = "<text:p>" + SecurityElement.Escape(PDC.Technician) + "</text:p>";
                 ReadLine = ReadLine.Replace(Tag1, Tag2);
                 
                 int i;
@@ -534,8 +535,15 @@ namespace PressureDisk
 
         private void bPressureCalib_Click(object sender, EventArgs e)
         {
-            // double.Parse uses the current culture and throws on text it cannot parse. The
-            // setting is only written when the value changed.
+            // Text that is not a number in the current culture is marked and nothing else is done.
+            // The setting is only written when the value changed.
+            double separation;
+            if (!double.TryParse(tbTemperatureSeparation.Text, out separation))
+            {
+                epError.SetError(tbTemperatureSeparation, "Invalid value");
+                return;
+            }
+            epError.SetError(tbTemperatureSeparation, "");
             if(double.Parse(tbTemperatureSeparation.Text) != Properties.Settings.Default.TemperatureSeparation)
                 Properties.Settings.Default.TemperatureSeparation = double.Parse(tbTemperatureSeparation.Text);
 

@@ -23,10 +23,8 @@ namespace PressureDisk
                 return;
             }
 
-            // The first instrument is stored before any dialog. With a single match it is used
-            // directly. With several, a cancelled selector returns early, and the field keeps this
-            // first entry while the controls below keep their earlier text.
-            CYNENIATemperatureInstrument = Instruments[0];
+            // With a single match it is used directly. With several, a cancelled selector returns
+            // early, and the field keeps the earlier choice, as the controls below do.
             if (Instruments.Count > 1)
             {
                 // The selector receives only an instrument list, with a null reference list, so it
@@ -37,6 +35,7 @@ namespace PressureDisk
             }
             else
             {
+                CYNENIATemperatureInstrument = Instruments[0];
                 MessageBox.Show("Autoselected done", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             ucCYNENIATemperatureInstrument.Set(CYNENIATemperatureInstrument);
@@ -57,9 +56,8 @@ namespace PressureDisk
                 return;
             }
 
-            // The first reference is stored before the dialog, so a cancelled choice leaves it in
-            // CYNENIATemperatureReference without updating the text boxes.
-            CYNENIATemperatureReference = References[0];
+            // A cancelled choice leaves CYNENIATemperatureReference and the text boxes as they
+            // were.
             if (References.Count > 1)
             {
                 // Here the selector receives only references, with a null instrument list.
@@ -69,6 +67,7 @@ namespace PressureDisk
             }
             else
             {
+                CYNENIATemperatureReference = References[0];
                 MessageBox.Show("Autoselected done", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             ucCYNENIATemperatureReference.Set(CYNENIATemperatureReference);
@@ -98,7 +97,6 @@ namespace PressureDisk
                 return;
             }
 
-            CYNENIAPressureInstrument = Instruments[0];
             if (Instruments.Count > 1)
             {
                 CYNENIASelector CYNENIASelector = new CYNENIASelector(null, -1, Instruments, -1);
@@ -107,6 +105,7 @@ namespace PressureDisk
             }
             else
             {
+                CYNENIAPressureInstrument = Instruments[0];
                 MessageBox.Show("Autoselected done", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             ucCYNENIAPressureInstrument.Set(CYNENIAPressureInstrument);
@@ -128,7 +127,6 @@ namespace PressureDisk
                 return;
             }
 
-            CYNENIAHumidityInstrument = Instruments[0];
             if (Instruments.Count > 1)
             {
                 CYNENIASelector CYNENIASelector = new CYNENIASelector(null, -1, Instruments, -1);
@@ -137,6 +135,7 @@ namespace PressureDisk
             }
             else
             {
+                CYNENIAHumidityInstrument = Instruments[0];
                 MessageBox.Show("Autoselected done", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             ucCYNENIAHumidityInstrument.Set(CYNENIAHumidityInstrument);
@@ -159,9 +158,7 @@ namespace PressureDisk
                 return;
             }
 
-            // The first operator is stored before the selector. Cancelling leaves it set but does
-            // not update tbTechnician.
-            CYNENIAOperator = Operators[0];
+            // Cancelling the selector leaves the operator and tbTechnician as they were.
             if (Operators.Count > 1)
             {
                 CYNENIAOperators CYNENIAOperators = new CYNENIAOperators(Operators, -1);
@@ -170,6 +167,7 @@ namespace PressureDisk
             }
             else
             {
+                CYNENIAOperator = Operators[0];
                 MessageBox.Show("Autoselected done", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             ucCYNENIAOperator1.Set(CYNENIAOperator);
@@ -494,9 +492,9 @@ namespace PressureDisk
                         // CalibrationData instance is searched only against its own sensor's logs.
                         SortPiraniLpsData(M, PiraniData, LpsData);
 
-                        // The count boxes are refreshed only when matching succeeds. On failure,
-                        // the counts from a previous run stay on screen next to the new reference
-                        // values.
+                        // The count and measured boxes are refreshed only when matching succeeds.
+                        // On failure, those from a previous run stay on screen next to the new
+                        // reference values.
                         if (PiraniCalibrationData.FindPressureCountData(PiraniData, 180.0))
                         {
 
@@ -510,6 +508,16 @@ namespace PressureDisk
                             tbPCnt7.Text = "";
                             tbPCnt8.Text = "";
                             tbPCnt9.Text = "";
+                            tbPM0.Text = "";
+                            tbPM1.Text = "";
+                            tbPM2.Text = "";
+                            tbPM3.Text = "";
+                            tbPM4.Text = "";
+                            tbPM5.Text = "";
+                            tbPM6.Text = "";
+                            tbPM7.Text = "";
+                            tbPM8.Text = "";
+                            tbPM9.Text = "";
                             for (int i = 0; i < Math.Min(10, PiraniCalibrationData.Points.Count); i++)
                             {
                                 switch (i)
@@ -573,6 +581,13 @@ namespace PressureDisk
                             tbLpsCnt4.Text = "";
                             tbLpsCnt5.Text = "";
                             tbLpsCnt6.Text = "";
+                            tbLpsM0.Text = "";
+                            tbLpsM1.Text = "";
+                            tbLpsM2.Text = "";
+                            tbLpsM3.Text = "";
+                            tbLpsM4.Text = "";
+                            tbLpsM5.Text = "";
+                            tbLpsM6.Text = "";
                             for (int i = 0; i < Math.Min(10, LpsCalibrationData.Points.Count); i++)
                             {
                                 switch (i)

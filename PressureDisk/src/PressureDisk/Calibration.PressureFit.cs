@@ -325,10 +325,10 @@ namespace PressureDisk
                         if (measures < columns) columns = measures;
                     }
                 }
-                // At least 3 rows (the reference row plus two temperatures) and 3 pressure columns
-                // are needed for the fits below. Otherwise nothing is changed apart from the
-                // certificate fields set above.
-                if ((rows < 3) || (columns < 3)) return;
+                // At least 5 rows (the reference row plus four temperatures, for the cubic fit of
+                // coefficient 0) and 3 pressure columns are needed for the fits below. Otherwise
+                // nothing is changed apart from the certificate fields set above.
+                if ((rows < 5) || (columns < 3)) return;
 
                 // Sample layout for this branch: row 0 holds the reference pressures, column 0
                 // holds the temperature in Kelvin, and the other cells hold readings. avp keeps

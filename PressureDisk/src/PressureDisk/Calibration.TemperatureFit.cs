@@ -98,12 +98,12 @@ namespace PressureDisk
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 PDD.StartDownload();
-                // The first loop waits until the download has actually started. The second loop
-                // polls every 100 ms until it leaves the running state. Both loops block the form
-                // thread.
+                // The first loop waits until the download has left its idle state; a download that
+                // already failed or finished ends it too. The second loop polls every 100 ms until
+                // it leaves the running state. Both loops block the form thread.
                 do
                 {
-                } while (PDD.DownloadStatus != PressureDiskDevice.DOWNLOAD_STATUS.DNL_RUNNING);
+                } while (PDD.DownloadStatus == PressureDiskDevice.DOWNLOAD_STATUS.DNL_NONE);
                 while (PDD.DownloadStatus == PressureDiskDevice.DOWNLOAD_STATUS.DNL_RUNNING)
                 {
                     Thread.Sleep(100);

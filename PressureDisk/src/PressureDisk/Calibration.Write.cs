@@ -808,9 +808,9 @@ namespace PressureDisk
                 this.Cursor = Cursors.WaitCursor;
                 PDD.StartDownload();
 
-                // Busy-waits with no sleep until the download thread reports running. If the
-                // status never becomes DNL_RUNNING, this loops forever.
-                while( PDD.DownloadStatus != PressureDiskDevice.DOWNLOAD_STATUS.DNL_RUNNING )
+                // Busy-waits with no sleep until the download has left its idle state; a download
+                // that already failed or finished ends the wait too.
+                while( PDD.DownloadStatus == PressureDiskDevice.DOWNLOAD_STATUS.DNL_NONE )
                     ;
 
                 // Polls every 100 ms until the download leaves the running state. Only DNL_DONE is

@@ -904,6 +904,7 @@ namespace PressureDisk
       SolnoRel.packetNET_WRITE_E2ROM RECV = new SolnoRel.packetNET_WRITE_E2ROM();
       UInt16 s = 0;
       UInt32 flashp = 0;
+      int lc = 0;
 
       // The current coefficient fields are copied into the image first, so the device receives
       // them rather than what was last read.
@@ -927,12 +928,19 @@ namespace PressureDisk
           try
           {
             communication.exchangePacket(SEND, RECV, 2000);
+            lc = 0;
             if (progress != null) progress.showProgress((int)flashp);
             s++;
           }
           catch (SolnoRel.errorTIMEOUT)
           {
+            // As in readE2ROM, a timed-out block is sent again under its own sequence, and more
+            // than 10 consecutive timeouts give false.
+            lc++;
+            flashp = (UInt32)s * 64;
           }
+          if (lc > 10)
+            return false;
         }
         RV = true;
       }
@@ -958,6 +966,7 @@ namespace PressureDisk
       // blocks of 64 bytes, which is the first 256 bytes of the image.
       UInt16 sequence = 0x55aa;
       UInt32 flashp = 0;
+      int lc = 0;
 
       coeffsToE2ROM();
 
@@ -978,12 +987,17 @@ namespace PressureDisk
           try
           {
             communication.exchangePacket(SEND, RECV, 2000);
+            lc = 0;
             if (progress != null) progress.showProgress(sequence - 0x55aa);
             sequence++;
           }
           catch (SolnoRel.errorTIMEOUT)
           {
+            lc++;
+            flashp = (UInt32)(sequence - 0x55aa) * 64;
           }
+          if (lc > 10)
+            return false;
         }
         RV = true;
       }
@@ -2031,8 +2045,13 @@ namespace PressureDisk
       for (int i = 0; i < flashSize; i++)
         FLASH[i] = 0xff;
 
+      // With nothing to read the download is done at once; the status must say so, as a form
+      // thread waiting on it cannot receive the worker's completion.
       if (limit == 0)
+      {
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
         return true;
+      }
 
       SolnoRel.packetNET_READ_FLASH_BIG SEND = new SolnoRel.packetNET_READ_FLASH_BIG();
       SolnoRel.packetNET_READ_FLASH_BIG RECV = new SolnoRel.packetNET_READ_FLASH_BIG();
@@ -2126,7 +2145,10 @@ namespace PressureDisk
         FLASH[i] = 0xff;
 
       if (limit == 0)
+      {
+        pDownloadStatus = DOWNLOAD_STATUS.DNL_DONE;
         return true;
+      }
 
       SolnoRel.packetNET_READ_FLASH SEND = new SolnoRel.packetNET_READ_FLASH();
       SolnoRel.packetNET_READ_FLASH RECV = new SolnoRel.packetNET_READ_FLASH();

@@ -1160,6 +1160,8 @@ namespace PressureDisk
 
         private void AddStrip_Click(object sender, EventArgs e)
         {
+            // Without a selection on the chart there is no strip to add.
+            if (double.IsNaN(chart1.ChartAreas[0].CursorX.SelectionStart)) return;
             AddStrip(DateTime.FromOADate(chart1.ChartAreas[0].CursorX.SelectionStart), (DateTime.FromOADate(chart1.ChartAreas[0].CursorX.SelectionEnd) - DateTime.FromOADate(chart1.ChartAreas[0].CursorX.SelectionStart)).TotalSeconds);
         }
 

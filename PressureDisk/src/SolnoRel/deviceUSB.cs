@@ -466,6 +466,8 @@ namespace SolnoRel
                 // Zero marks the object as closed, which every public method checks before using
                 // the handle.
                 ftHandle = 0;
+                // Bytes left unread belong to this session, so the next one starts with none.
+                inBufferNext = inBufferLength = 0;
             }
 
             return true;

@@ -401,11 +401,12 @@ namespace TalsaVio
                 {
                     // sort array to make it simple
                     points.Sort();
-                    // Each value falls in at most one segment. A value equal to the last point's
-                    // Value matches no segment, so it is handled by the extended rules below.
+                    // Each value falls in at most one segment. The last segment also holds the
+                    // last point's Value, so only values outside the points are left to the
+                    // extended rules below.
                     for (int i = 0; i < points.Count - 1; i++)
                     {
-                        if (value >= points[i].Value && value < points[i + 1].Value)
+                        if (value >= points[i].Value && (value < points[i + 1].Value || (value == points[i + 1].Value && i == points.Count - 2)))
                         {
                             // The value lies in the half-open segment [points[i].Value,
                             // points[i+1].Value). For example, with points (10→10.5) and (20→21),
