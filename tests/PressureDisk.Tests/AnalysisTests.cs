@@ -13,7 +13,7 @@ namespace PressureDisk.Tests
     /// <summary>Mission analysis (UNI EN 13060 10.2), Mission list, statistics and exports.</summary>
     public partial class AnalysisTests
     {
-        static readonly DateTime Start = new DateTime(2024, 3, 5, 14, 0, 0);
+        internal static readonly DateTime Start = new DateTime(2024, 3, 5, 14, 0, 0);
 
         internal static string Dir()
         {
@@ -27,7 +27,7 @@ namespace PressureDisk.Tests
         /// logger (model 2) uses decimal counts, so reading i is 20 + i/10 °C; the humidity logger
         /// (model 3) gets rising raw counts.
         /// </summary>
-        internal static string MakeDat(string dir, ushort model, int n = 600, ushort flags = 0)
+        internal static string MakeDat(string dir, ushort model, int n = 600, ushort flags = 0, Func<int, ushort> tc = null, Func<int, ushort> pc = null)
         {
             var d = new PressureDiskDevice(model) { serial = 1234567, e2romSize = 1024, flashSize = (uint)(n * 4 + 64) };
             d.E2ROM = new byte[d.e2romSize];
@@ -36,8 +36,8 @@ namespace PressureDisk.Tests
             for (int i = 0; i < n; i++)
             {
                 bool rh = (model & PressureDiskDevice.DEVICE_MODEL_MASK) == 3;
-                BitConverter.GetBytes((ushort)(rh ? 5958 + i * 10 : 2940 + i)).CopyTo(d.FLASH, i * 4);
-                BitConverter.GetBytes((ushort)(rh ? 8192 + i * 5 : 20000 + 20 * i)).CopyTo(d.FLASH, i * 4 + 2);
+                BitConverter.GetBytes(tc != null ? tc(i) : (ushort)(rh ? 5958 + i * 10 : 2940 + i)).CopyTo(d.FLASH, i * 4);
+                BitConverter.GetBytes(pc != null ? pc(i) : (ushort)(rh ? 8192 + i * 5 : 20000 + 20 * i)).CopyTo(d.FLASH, i * 4 + 2);
             }
             d.Mission.epoch = Start;
             d.Mission.period = 1;

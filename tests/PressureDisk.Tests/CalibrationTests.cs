@@ -409,31 +409,13 @@ namespace PressureDisk.Tests
             }
         }
 
-        private static readonly DateTime start = new DateTime(2026, 12, 13, 10, 0, 0);
-        private static string At(int t) => start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
-
-        /// <summary>Saves a mission of 600 samples a second apart from start; sample i holds tc(i) and pc(i).</summary>
-        private static string Mission(string dir, Func<int, ushort> tc, Func<int, ushort> pc)
-        {
-            var mission = new PressureDiskDevice((ushort)0x802) { serial = 1234567, e2romSize = 1024, flashSize = 4 * 600 + 64 };
-            mission.E2ROM = new byte[mission.e2romSize];
-            mission.coeffsToE2ROM();
-            mission.FLASH = Enumerable.Repeat((byte)0xFF, (int)mission.flashSize).ToArray();
-            for (int i = 0; i < 600; i++)
-            {
-                BitConverter.GetBytes(tc(i)).CopyTo(mission.FLASH, i * 4);
-                BitConverter.GetBytes(pc(i)).CopyTo(mission.FLASH, i * 4 + 2);
-            }
-            mission.Mission.epoch = start;
-            mission.Mission.period = 1;
-            return mission.Save(dir);
-        }
+        private static string At(int t) => AnalysisTests.Start.AddSeconds(t).ToString("dd/MM/yyyy HH.mm.ss", System.Globalization.CultureInfo.InvariantCulture);
 
         [Fact]
         public void TemperatureFromFileTakesTheMissionCountsAtTheReferenceTimes()
         {
             string dir = Folder(), txt = Path.Combine(dir, "reference.txt");
-            string dat = Mission(dir, i => (ushort)(30000 + i), i => 20000);
+            string dat = AnalysisTests.MakeDat(dir, 0x802, tc: i => (ushort)(30000 + i), pc: i => 20000);
             File.WriteAllLines(txt, new[] { At(100) + ";121.5", At(400) + ";134.25" });
             using (Calibration form = Open(Device()))
             {
@@ -450,7 +432,7 @@ namespace PressureDisk.Tests
         {
             string dir = Folder(), many = Path.Combine(dir, "many.txt"), few = Path.Combine(dir, "few.txt");
             // Even samples are Pirani counts, odd ones LPS counts (bit 15 set).
-            string dat = Mission(dir, i => 20000, i => (ushort)(i % 2 == 0 ? 2000 + i : 0x8000 + i));
+            string dat = AnalysisTests.MakeDat(dir, 0x802, tc: i => 20000, pc: i => (ushort)(i % 2 == 0 ? 2000 + i : 0x8000 + i));
             File.WriteAllLines(many, new[] { At(100) + ";10", At(200) + ";20", At(101) + ";100", At(201) + ";200" });
             File.WriteAllLines(few, new[] { At(300) + ";30", At(301) + ";300" });
             using (Calibration form = Open(Device()))
